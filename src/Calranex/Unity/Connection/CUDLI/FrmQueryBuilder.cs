@@ -596,13 +596,13 @@ namespace Calranex.Unity.Connection.CUDLI
       {
         // The name before it is looked up as a database only when the previous token reads as
         // "::".
-        prevToken = GetPreviousToken(1);
+        prevToken = GetPreviousToken(2);
         if (prevToken == "::")
         {
           prevToken = GetPreviousToken(1);
 
           // Done with tokenizing
-          scintillaSQL.CurrentPos = p + 1;
+          scintillaSQL.CurrentPos = p;
 
           // Get tables for database name
           var colList = DataDictionary.GetListOfTables(DataDictionary.GetDatabaseTypeFromName(prevToken));
@@ -613,6 +613,8 @@ namespace Calranex.Unity.Connection.CUDLI
             scintillaSQL.AutoComplete.Show(colList);
           }
         }
+        else
+          scintillaSQL.CurrentPos = p;
       }
     }
 

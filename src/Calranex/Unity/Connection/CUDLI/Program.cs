@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+namespace Calranex.Unity.Connection.CUDLI
+{
+	public static class Program
+	{
+		[STAThread]
+		public static int Main(string[] args)
+		{
+			// Visual styles must be set before GlobalItems builds FrmMain.Default.
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			if (args.Length < 3)
+			{
+				Console.Error.WriteLine("Usage: CUDLI.exe <server address> <login> <password>");
+				return 1;
+			}
+			// A server that can't be reached leaves the connection unattached; FrmMain_Load reports it.
+			GlobalItems.oConnectionServer.AttachToDatabase(args[0], args[1], args[2]);
+			Application.Run(FrmMain.Default);
+			return 0;
+		}
+	}
+}
