@@ -17,25 +17,33 @@ namespace CUDLI.Tests
 	{
 		private static readonly BlockingCollection<Action> _queue = new BlockingCollection<Action>();
 
+		private static bool _started;
+
 		static Ui()
 		{
 			var thread = new Thread(() => { foreach (var action in _queue.GetConsumingEnumerable()) action(); });
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.IsBackground = true;
 			thread.Start();
-			Run(() =>
-			{
-				foreach (var db in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "servers", "localhost"), "*.db"))
-					File.Delete(db);
-				Application.EnableVisualStyles();
-				GlobalItems.oConnectionServer.AttachToDatabase("localhost", "cudli", "secret");
-				FrmMain.Default.Show();
-				Pump();
-			});
+		}
+
+		private static void Start()
+		{
+			foreach (var db in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "servers", "localhost"), "*.db"))
+				File.Delete(db);
+			Application.EnableVisualStyles();
+			GlobalItems.oConnectionServer.AttachToDatabase("localhost", "cudli", "secret");
+			FrmMain.Default.Show();
+			Pump();
 		}
 
 		public static void Run(Action pAction)
 		{
+			if (!_started)
+			{
+				_started = true;
+				Run(Start);
+			}
 			ExceptionDispatchInfo error = null;
 			using (var done = new ManualResetEventSlim())
 			{

@@ -2,6 +2,7 @@
 // control, built on a DataGridView that it hosts (plus a row of filter boxes above it). Own code,
 // written from the program's callers.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -75,8 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 			};
 			View.CellMouseLeave += (s, e) => _toolTip.Hide(View);
-			View.MouseDown += (s, e) => OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, e.X + View.Left, e.Y + View.Top, e.Delta));
 			View.CellFormatting += View_CellFormatting;
+			View.DataError += (s, e) => e.ThrowException = false;
 			View.ColumnWidthChanged += View_ColumnWidthChanged;
 			View.Scroll += (s, e) => LayoutFilterBar();
 			View.Paint += (s, e) => LayoutFilterBar();
@@ -118,11 +119,14 @@ namespace Infragistics.Win.UltraWinGrid
 					_setting = true;
 					try
 					{
-						var column = View.CurrentCell != null ? View.CurrentCell.ColumnIndex : View.FirstDisplayedScrollingColumnIndex;
-						if (column < 0 || !View.Columns[column].Visible)
-							column = View.Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? -1;
-						if (column >= 0)
-							View.CurrentCell = value.ViewRow.Cells[column];
+						// The current column stays if it is on screen, else the first column fully on screen is
+						// taken, so the grid does not scroll sideways.
+						var columns = View.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+						int ShownWidth(DataGridViewColumn c) => View.GetColumnDisplayRectangle(c.Index, true).Width;
+						var column = View.CurrentCell != null && ShownWidth(View.CurrentCell.OwningColumn) > 0 ? View.CurrentCell.OwningColumn
+							: columns.FirstOrDefault(c => ShownWidth(c) >= c.Width) ?? columns.FirstOrDefault(c => ShownWidth(c) > 0) ?? columns.FirstOrDefault();
+						if (column != null)
+							View.CurrentCell = value.ViewRow.Cells[column.Index];
 						value.Selected = true;
 					}
 					finally
@@ -194,6 +198,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
+		internal void RaiseMouseDown(MouseEventArgs e) => OnMouseDown(e);
 
 		private void Activate(UltraGridRow pRow)
 		{
@@ -233,7 +238,7 @@ namespace Infragistics.Win.UltraWinGrid
 			Activate((UltraGridRow)View.CurrentCell.OwningRow.Tag);
 		}
 
-		internal void RestoreCurrent(System.Collections.Generic.List<DataGridViewRow> pSelected) => Quietly(() =>
+		internal void RestoreCurrent(List<DataGridViewRow> pSelected) => Quietly(() =>
 		{
 			if (_activeRow != null && _activeRow.Index >= 0 && _activeRow.ViewRow.Visible)
 				View.CurrentCell = _activeRow.ViewRow.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
@@ -248,7 +253,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void ViewClicked(MouseEventArgs e)
 		{
 			var hit = View.HitTest(e.X, e.Y);
-			if (e.Button != MouseButtons.Left || hit.RowIndex < 0 || hit.ColumnIndex < 0 || View.CurrentCell == null
+			if (hit.RowIndex < 0 || hit.ColumnIndex < 0 || View.CurrentCell == null
 				|| View.CurrentCell.RowIndex != hit.RowIndex)
 				return;
 			IsActivationCancelled(hit.RowIndex, hit.ColumnIndex);
@@ -395,6 +400,7 @@ namespace Infragistics.Win.UltraWinGrid
 			viewColumn.Visible = !pColumn.Hidden;
 			viewColumn.SortMode = DataGridViewColumnSortMode.Automatic;
 			pColumn.ViewColumn = viewColumn;
+			pColumn.SetNaturalWidth(pColumn.Width);
 			View.Columns.Add(viewColumn);
 
 			var box = new TextBox { BorderStyle = BorderStyle.FixedSingle, Visible = false };
@@ -633,12 +639,18 @@ namespace Infragistics.Win.UltraWinGrid
 			return true;
 		});
 
-		protected override void OnMouseDown(MouseEventArgs e) => AsUserInput(() =>
+		/// <summary>The grid's MouseDown comes first (grid coordinates); only left clicks move the current row.</summary>
+		protected override void OnMouseDown(MouseEventArgs e)
 		{
-			base.OnMouseDown(e);
-			Owner.ViewClicked(e);
-			return true;
-		});
+			Owner.RaiseMouseDown(new MouseEventArgs(e.Button, e.Clicks, e.X + Left, e.Y + Top, e.Delta));
+			if (e.Button == MouseButtons.Left)
+				AsUserInput(() =>
+				{
+					base.OnMouseDown(e);
+					Owner.ViewClicked(e);
+					return true;
+				});
+		}
 
 		private bool AsUserInput(Func<bool> pAction)
 		{
