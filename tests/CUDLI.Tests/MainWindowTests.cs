@@ -1,0 +1,616 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using Calranex.Unity.Connection.CUDLI;
+using Calranex.Utility;
+using IBM.Data.Informix;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace CUDLI.Tests
+{
+	/// <summary>The main window's jobs (2-9, 16, 17) and the rules they rest on (CSV, 100-row limit, ObjectIdLookup).</summary>
+	public class MainWindowTests
+	{
+		private static readonly string NL = Environment.NewLine;
+
+		#region helpers
+
+		/// <summary>Calls a (private) method of the object or of its base classes, e.g. a handler or OnKeyDown.</summary>
+		private static object Call(object pTarget, string pName, params object[] pArgs)
+		{
+			for (var type = pTarget.GetType(); type != null; type = type.BaseType)
+			{
+				var method = type.GetMethod(pName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (method == null)
+					continue;
+				try
+				{
+					return method.Invoke(pTarget, pArgs);
+				}
+				catch (TargetInvocationException ex)
+				{
+					ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+				}
+			}
+			throw new MissingMethodException(pTarget.GetType().Name, pName);
+		}
+
+		private static T Field<T>(object pTarget, string pName) =>
+			(T)pTarget.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pTarget);
+
+		/// <summary>Runs pAction while a timer answers the first other window for which pAnswer returns true.</summary>
+		private static void Answering(Func<Form, bool> pAnswer, Action pAction)
+		{
+			var answered = false;
+			using (var timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != Ui.Main).ToList())
+						if (!answered && pAnswer(form))
+						{
+							answered = true;
+							timer.Stop();
+						}
+				};
+				timer.Start();
+				pAction();
+			}
+			Assert.True(answered, "the expected dialog did not appear");
+		}
+
+		/// <summary>Answers a message box with the button of the given text.</summary>
+		private static bool Press(Form pForm, string pButton)
+		{
+			var button = pForm.Controls.OfType<Button>().FirstOrDefault(b => b.Text == pButton);
+			if (!pForm.GetType().Name.Contains("MessageBox") || button == null)
+				return false;
+			button.PerformClick();
+			return true;
+		}
+
+		/// <summary>Fills the save dialog's file name with pPath and presses Save; pShownName gets the name it offered.</summary>
+		private static Func<Form, bool> SaveAs(string pPath, Action<string> pShownName)
+		{
+			return form =>
+			{
+				var save = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+				if (save == null)
+					return false;
+				var name = form.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith("_CSVDump.CSV"));
+				pShownName(name.Text);
+				name.Text = pPath;
+				save.PerformClick();
+				return true;
+			};
+		}
+
+		private static string TempFile(string pName)
+		{
+			var folder = Path.Combine(Path.GetTempPath(), "cudli-tests-main");
+			Directory.CreateDirectory(folder);
+			var file = Path.Combine(folder, pName);
+			File.Delete(file);
+			return file;
+		}
+
+		/// <summary>The stand-in shell (stubs/bin/explorer.exe) on the PATH, as the README's start command has it.</summary>
+		private static void ShellOnPath()
+		{
+			var bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "bin"));
+			var path = Environment.GetEnvironmentVariable("PATH") ?? "";
+			if (!path.Split(Path.PathSeparator).Contains(bin))
+				Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
+		}
+
+		private static DataGridView View(UltraGrid pGrid) => pGrid.Controls.OfType<DataGridView>().Single();
+
+		private static List<string> Values(UltraGrid pGrid, string pColumn, bool pVisibleOnly = false) =>
+			pGrid.Rows.Where(r => !pVisibleOnly || View(pGrid).Rows[r.Index].Visible).Select(r => Convert.ToString(r.Cells[pColumn].Value)).ToList();
+
+		/// <summary>Chooses a table in the table list as a click would (its data freshly fetched).</summary>
+		private static void ChooseTable(string pName)
+		{
+			Ui.Main.gridTables.ActiveRow = null;
+			Ui.Main.gridTables.ActiveRow = Ui.Main.gridTables.Rows.First(r => r.Cells["tabname"].Value.ToString() == pName);
+		}
+
+		/// <summary>The center of a data grid cell, in the coordinates of the grid's inner view.</summary>
+		private static Point CellCenter(string pColumn, int pRow)
+		{
+			var view = View(Ui.Main.gridData);
+			var rect = view.GetCellDisplayRectangle(view.Columns[pColumn].Index, pRow, true);
+			Assert.False(rect.IsEmpty, pColumn + " is not on screen");
+			return new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+		}
+
+		private static void Hover(string pColumn, int pRow)
+		{
+			var at = CellCenter(pColumn, pRow);
+			Call(View(Ui.Main.gridData), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, at.X, at.Y, 0));
+		}
+
+		/// <summary>Makes the process's local time zone pTz (a TZ value; null for the system's).</summary>
+		private static void UseTimeZone(string pTz)
+		{
+			Environment.SetEnvironmentVariable("TZ", pTz);
+			TimeZoneInfo.ClearCachedData();
+			typeof(TimeZone).GetField("currentTimeZone", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, null);
+		}
+
+		private static int Execute(string pSql)
+		{
+			using (var command = new IfxCommand(pSql, GlobalItems.oConnectionServer.CxnDbConnection))
+				return command.ExecuteNonQuery();
+		}
+
+		#endregion
+
+		#region jobs
+
+		[Fact]
+		public void Job2_Browse_ChoosingATableFillsColumnsDataAndInfo_FilterRowArrowKeysAndTab()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				ChooseTable("tbl_User");
+				Assert.Equal(new[] { "Alias", "CosObjectID", "CreationTime", "DisplayName", "FirstName", "IsTemplate", "LastName", "LocationObjectID", "ObjectID" },
+					Values(main.gridColumns, "colname").OrderBy(n => n, StringComparer.Ordinal));
+				Assert.Contains("Maria Garcia", Values(main.gridData, "DisplayName"));
+				Assert.Equal("Rows=6", main.statusRowCount.Text);
+				Assert.Contains("Users and user templates of this server.", main.txtTableInfo.Text);
+
+				Call(main.gridTables, "OnKeyDown", new KeyEventArgs(Keys.Down));
+				Assert.Equal("tbl_Version", main.gridTables.ActiveRow.Cells["tabname"].Value);
+				Assert.Equal(new[] { "8.6.2.20000.76" }, Values(main.gridData, "Version"));
+				Call(main.gridTables, "OnKeyDown", new KeyEventArgs(Keys.Up));
+				Assert.Equal("tbl_User", main.gridTables.ActiveRow.Cells["tabname"].Value);
+
+				var tabname = main.gridTables.DisplayLayout.Bands[0].Columns["tabname"];
+				try
+				{
+					tabname.FilterText = "callh";
+					Assert.Equal(new[] { "tbl_CallHandler", "vw_CallHandler" }, Values(main.gridTables, "tabname", true));
+					main.gridTables.ActiveRow = null;
+					Call(main.gridTables, "OnKeyDown", new KeyEventArgs(Keys.Down));
+					Call(main.gridTables, "OnKeyDown", new KeyEventArgs(Keys.Down));
+					Assert.Equal("vw_CallHandler", main.gridTables.ActiveRow.Cells["tabname"].Value);
+					Assert.Contains("Opening Greeting", Values(main.gridData, "DisplayName"));
+				}
+				finally
+				{
+					main.gridTables.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
+				}
+
+				Call(main.gridTables, "OnKeyDown", new KeyEventArgs(Keys.Tab));
+				Ui.Pump();
+				Assert.True(main.gridColumns.ContainsFocus);
+				Call(main.gridColumns, "OnKeyDown", new KeyEventArgs(Keys.Tab));
+				Ui.Pump();
+				Assert.True(main.tabTableInformation.ContainsFocus);
+				Call(main.gridData, "OnKeyDown", new KeyEventArgs(Keys.Tab));
+				Ui.Pump();
+				Assert.True(main.gridTables.ContainsFocus);
+			});
+		}
+
+		[Fact]
+		public void Job3_ColumnInfo_ChoosingAColumnShowsItsDictionaryTextAndScrollsTheDataGridToIt()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				ChooseTable("tbl_User");
+				Ui.Pump();
+				var view = View(main.gridData);
+				Assert.True(view.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) > view.ClientSize.Width, "tbl_User should be wider than the data pane");
+
+				main.gridColumns.ActiveRow = main.gridColumns.Rows.First(r => r.Cells["colname"].Value.ToString() == "ObjectID");
+				Assert.StartsWith("tbl_User.ObjectID", main.txtColumnInfo.Text);
+				Assert.Contains("Unique identifier of the user.", main.txtColumnInfo.Text);
+				Assert.True(view.HorizontalScrollingOffset > 0);
+
+				main.gridColumns.ActiveRow = main.gridColumns.Rows.First(r => r.Cells["colname"].Value.ToString() == "Alias");
+				Assert.Contains("Unique short name", main.txtColumnInfo.Text);
+				Assert.Equal(0, view.HorizontalScrollingOffset);
+			});
+		}
+
+		[Fact]
+		public void Job4_SwitchDatabase_MenuReloadsTableListAndStatus_SecondMailboxStoreHasItsItem()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				Assert.True(main.toolStripMain_Database_UnityMBXDB2.Available);
+				Assert.False(main.toolStripMain_Database_UnityMBXDB3.Available);
+				try
+				{
+					main.toolStripMain_Database_UnityMBXDB2.PerformClick();
+					Assert.Equal("DB=UnityMbxDB2", main.statusDBName.Text);
+					Assert.Equal("UnityMbxDB2", GlobalItems.oConnectionServer.CurrentDatabaseName);
+					Assert.Equal(new[] { "tbl_Message", "vw_Message" }, Values(main.gridTables, "tabname"));
+					ChooseTable("tbl_Message");
+					Assert.Contains("Undeliverable: Message from John Smith", Values(main.gridData, "Subject"));
+					Assert.Contains("Voice messages held in this mailbox store.", main.txtTableInfo.Text);
+
+					main.toolStripMain_Database_UnityDynDB.PerformClick();
+					Assert.Equal("DB=UnityDynDB", main.statusDBName.Text);
+					Assert.Contains("tbl_PortActivity", Values(main.gridTables, "tabname"));
+				}
+				finally
+				{
+					main.toolStripMain_Database_UnityDirDB.PerformClick();
+				}
+				Assert.Equal("DB=UnityDirDB", main.statusDBName.Text);
+				Assert.Contains("tbl_User", Values(main.gridTables, "tabname"));
+			});
+		}
+
+		[Fact]
+		public void Job5_LimitAndShowAll_OptionsMenuSetsStatusText_LimitLabelBlinksThenStays()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				var blinkCount = typeof(FrmMain).GetField("_timerBlinkTickIBlinkCount", BindingFlags.Static | BindingFlags.NonPublic);
+				ChooseTable("tbl_User");
+				try
+				{
+					main.toolStripMain_Options_mnuShowAllData.PerformClick();
+					Assert.Equal("Showing All Data", main.statusLimitMode.Text);
+					Assert.True(main.toolStripMain_Options_mnuShowAllData.Checked);
+					Assert.False(main.toolStripMain_Options_LimitDataTo100Rows.Checked);
+					Assert.Equal("Rows=6", main.statusRowCount.Text);
+					main.TimerBlink_frmMain.Enabled = true;
+					main.statusLimitMode.Visible = false;
+					Call(main.TimerBlink_frmMain, "OnTick", EventArgs.Empty);
+					Assert.True(main.statusLimitMode.Available);
+					Assert.False(main.TimerBlink_frmMain.Enabled);
+				}
+				finally
+				{
+					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
+				}
+				Assert.Equal("Data Limited To 100 Rows", main.statusLimitMode.Text);
+				Assert.True(main.toolStripMain_Options_LimitDataTo100Rows.Checked);
+				Assert.False(main.toolStripMain_Options_mnuShowAllData.Checked);
+
+				blinkCount.SetValue(null, 0);
+				main.TimerBlink_frmMain.Enabled = true;
+				main.statusLimitMode.Visible = true;
+				var shown = new List<bool>();
+				for (var tick = 0; tick < 15; tick++)
+				{
+					Call(main.TimerBlink_frmMain, "OnTick", EventArgs.Empty);
+					shown.Add(main.statusLimitMode.Available);
+				}
+				Assert.Equal(new[] { false, true, false, true }, shown.Take(4));
+				Assert.True(shown.Skip(13).All(v => v));
+				Assert.False(main.TimerBlink_frmMain.Enabled);
+			});
+		}
+
+		[Fact]
+		public void Job6_DataGridFilter_HeaderFilterHidesRowsAndStatusShowsVisibleRows()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				ChooseTable("tbl_User");
+				Assert.Equal("", Field<ToolStripStatusLabel>(main, "statusVisibleRows").Text);
+				try
+				{
+					main.gridData.DisplayLayout.Bands[0].Columns["DisplayName"].FilterText = "SMITH";
+					Assert.Equal(new[] { "John Smith" }, Values(main.gridData, "DisplayName", true));
+					Assert.Equal("Visible Rows=1", Field<ToolStripStatusLabel>(main, "statusVisibleRows").Text);
+					main.gridData.DisplayLayout.Bands[0].Columns["Alias"].FilterText = "nobody";
+					Assert.Equal("Visible Rows=0", Field<ToolStripStatusLabel>(main, "statusVisibleRows").Text);
+				}
+				finally
+				{
+					main.gridData.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
+				}
+			});
+		}
+
+		[Fact]
+		public void Job7_CsvExport_EntireGridAndVisibleRowsOnly_HandsTheFolderToTheShell()
+		{
+			ShellOnPath();
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				ChooseTable("tbl_User");
+				main.gridData.ActiveRow = main.gridData.Rows[1];
+				var header = string.Join(",", main.gridData.DisplayLayout.Bands[0].Columns.Select(c => c.Header.Caption));
+				var offered = "";
+
+				var entire = TempFile("entire.csv");
+				Answering(SaveAs(entire, n => offered = n), () => main.toolStripMain_File_DumpEntireGridToCSV.PerformClick());
+				Assert.Equal(GlobalItems.oConnectionServer.DatabaseServerIpAddress + "_" + main.gridData.Rows[1].Cells[0].Value + "_CSVDump.CSV", Path.GetFileName(offered));
+				var lines = File.ReadAllLines(entire);
+				Assert.Equal(header, lines[0]);
+				Assert.Equal(7, lines.Length);
+				Assert.Contains(lines, l => l.StartsWith("mgarcia,e5e0ccf3-b1ec-42bf-afd4-80056390d70a,"));
+
+				var visible = TempFile("visible.csv");
+				try
+				{
+					main.gridData.DisplayLayout.Bands[0].Columns["Alias"].FilterText = "smith";
+					Answering(SaveAs(visible, n => { }), () => main.toolStripMain_File_DumpVisibleRowsToCSV.PerformClick());
+				}
+				finally
+				{
+					main.gridData.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
+				}
+				lines = File.ReadAllLines(visible);
+				Assert.Equal(2, lines.Length);
+				Assert.StartsWith("jsmith,", lines[1]);
+			});
+		}
+
+		[Fact]
+		public void Job8_GridContextMenu_RightClickThenCopyCellCopyRowAndSearchForCellValue()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				ChooseTable("tbl_User");
+				Ui.Pump();
+				var row = main.gridData.Rows.First(r => r.Cells["Alias"].Value.ToString() == "jsmith");
+				row.Cells["FirstName"].Value = "John, Jr.";
+				var at = CellCenter("DisplayName", row.Index);
+				Call(View(main.gridData), "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+				var menu = Field<ContextMenuStrip>(main, "contextMenuGrid");
+				try
+				{
+					Assert.True(menu.Visible);
+					Assert.Same(row, main.gridData.ActiveRow);
+
+					Field<ToolStripMenuItem>(main, "copyCellValueToolStripMenuItem").PerformClick();
+					Assert.Equal("John Smith", Clipboard.GetText());
+
+					Field<ToolStripMenuItem>(main, "copyRowToolStripMenuItem").PerformClick();
+					var columns = main.gridData.DisplayLayout.Bands[0].Columns.ToList();
+					var expected = string.Join(",", columns.Select(c => c.Header.Caption)) + NL
+						+ string.Join(",", columns.Select(c => c.Key == "FirstName" ? "\"John, Jr.\"" : Convert.ToString(row.Cells[c.Key].Value)));
+					Assert.Equal(expected, Clipboard.GetText());
+
+					main.toolStripMain_Options_mnuShowAllData.PerformClick();
+					var searched = "";
+					Answering(f =>
+					{
+						if (!(f is FrmSearch search))
+							return false;
+						searched = search.SearchString;
+						search.DialogResult = DialogResult.Cancel;
+						return true;
+					}, () => Field<ToolStripMenuItem>(main, "searchForCellValueToolStripMenuItem").PerformClick());
+					Assert.Equal("John Smith", searched);
+				}
+				finally
+				{
+					menu.Close();
+					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
+				}
+			});
+		}
+
+		[Fact]
+		public void Job9_Tooltips_DateTimeCellShowsLocalTime_ObjectIdCellShowsWhatItPointsAt()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				ChooseTable("tbl_User");
+				Ui.Pump();
+				var row = main.gridData.Rows.First(r => r.Cells["Alias"].Value.ToString() == "operator");
+
+				// The stored time is UTC (2012-03-14 09:20:01); shown in a +05:30 zone.
+				var zone = Environment.GetEnvironmentVariable("TZ");
+				try
+				{
+					UseTimeZone("Asia/Kolkata");
+					Hover("CreationTime", row.Index);
+				}
+				finally
+				{
+					UseTimeZone(zone);
+				}
+				Assert.Equal("Local Time=2012-03-14 14:50:01", row.Cells["CreationTime"].ToolTipText);
+
+				Hover("CosObjectID", row.Index);
+				Assert.Equal("Class of Service" + NL + "Display Name=System", row.Cells["CosObjectID"].ToolTipText);
+
+				Hover("DisplayName", row.Index);
+				Assert.Equal("", row.Cells["DisplayName"].ToolTipText ?? "");
+			});
+		}
+
+		[Fact]
+		public void Job16_KeepAlive_TimerTickRunsTheCountQueryOnUnityDirDB()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				var timer = Field<Timer>(main, "TimerKeepAlive");
+				var server = GlobalItems.oConnectionServer;
+				var status = server.GetType().GetProperty("DatabaseConnectionStatus");
+				Func<List<string>> databases = () =>
+				{
+					var names = new List<string>();
+					using (var command = new IfxCommand("PRAGMA database_list", GlobalItems.oConnectionServer.CxnDbConnection))
+					using (var reader = command.ExecuteReader())
+						while (reader.Read())
+							names.Add(reader.GetString(1));
+					return names;
+				};
+				try
+				{
+					main.toolStripMain_Database_UnityDynDB.PerformClick();
+					status.SetValue(server, ConnectionStatus.Detached);
+					Call(timer, "OnTick", EventArgs.Empty);
+					Assert.DoesNotContain("unitydirdb", databases());
+					status.SetValue(server, ConnectionStatus.Attached);
+					Call(timer, "OnTick", EventArgs.Empty);
+					Assert.Contains("unitydirdb", databases());
+				}
+				finally
+				{
+					status.SetValue(server, ConnectionStatus.Attached);
+					main.toolStripMain_Database_UnityDirDB.PerformClick();
+				}
+			});
+		}
+
+		[Fact]
+		public void Job17_Exit_AnsweringNoKeepsTheWindow_PositionSizeAndDockLayoutAreSavedAndRestored()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				var layoutFile = AppDomain.CurrentDomain.BaseDirectory + "CUDLI.ultraDockManager_frmMain.bin";
+				var pane = Field<Infragistics.Win.UltraWinDock.UltraDockManager>(main, "ultraDockManager_frmMain").PaneFromControl(main.gridColumns);
+				var settings = global::My.Settings.Default;
+				Func<Rectangle> saved = () =>
+				{
+					settings.Reload();
+					return new Rectangle(settings.PosX, settings.PosY, settings.SizeW, settings.SizeH);
+				};
+				var original = main.Bounds;
+				main.Bounds = new Rectangle(120, 80, 1000, 650);
+				Answering(f => Press(f, "No"), () => main.toolStripMain_File_Exit.PerformClick());
+				Assert.Equal(main.Bounds, saved());
+				main.Bounds = new Rectangle(140, 90, 1100, 700);
+				Answering(f => Press(f, "No"), () => main.Close());
+				Ui.Pump();
+				Assert.False(main.IsDisposed);
+				Assert.True(main.Visible);
+				Assert.Equal(new Rectangle(140, 90, 1100, 700), saved());
+
+				try
+				{
+					File.Delete(layoutFile);
+					pane.Close();
+					var closedLayout = File.ReadAllBytes(layoutFile);
+					pane.Show();
+					File.WriteAllBytes(layoutFile, closedLayout);
+					main.Bounds = new Rectangle(30, 30, 900, 600);
+
+					main.FrmMain_Load(main, EventArgs.Empty);
+					Assert.Equal(new Rectangle(140, 90, 1100, 700), main.Bounds);
+					Assert.False(pane.IsVisible);
+				}
+				finally
+				{
+					pane.Show();
+					main.Bounds = original;
+				}
+			});
+		}
+
+		#endregion
+
+		#region rules
+
+		[Fact]
+		public void CsvRule_QuotesOnlyValuesWithAComma_VisibleRowsOnlySkipsRowsOffScreen_EmptyGridExportsNothing()
+		{
+			ShellOnPath();
+			Ui.Run(() =>
+			{
+				var table = new DataTable();
+				table.Columns.Add("Name");
+				table.Columns.Add("Note");
+				table.Rows.Add("a,b", "say \"hi\"");
+				for (var i = 1; i < 40; i++)
+					table.Rows.Add("row" + i, "");
+				using (var form = new Form { Size = new Size(400, 200), StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) })
+				{
+					var grid = new UltraGrid { Dock = DockStyle.Fill };
+					form.Controls.Add(grid);
+					form.Show();
+					var offered = "";
+					Answering(f => Press(f, "OK"), () => FrmMain.DumpDataGridToCsv(false, grid, "Rules"));
+
+					grid.DataSource = table;
+					Ui.Pump();
+					var entire = TempFile("rules-entire.csv");
+					Answering(SaveAs(entire, n => offered = n), () => FrmMain.DumpDataGridToCsv(false, grid, "Rules"));
+					Assert.Equal(GlobalItems.oConnectionServer.DatabaseServerIpAddress + "_Rules_CSVDump.CSV", Path.GetFileName(offered));
+					var lines = File.ReadAllLines(entire);
+					Assert.Equal(new[] { "Name,Note", "\"a,b\",say \"hi\"", "row1," }, lines.Take(3));
+					Assert.Equal(41, lines.Length);
+
+					var visible = TempFile("rules-visible.csv");
+					Answering(SaveAs(visible, n => { }), () => FrmMain.DumpDataGridToCsv(true, grid, "Rules"));
+					lines = File.ReadAllLines(visible);
+					var shown = View(grid).Rows.Cast<DataGridViewRow>().Count(r => r.Displayed);
+					Assert.InRange(shown, 2, 20);
+					Assert.Equal(lines.Skip(1), File.ReadAllLines(entire).Skip(1).Take(lines.Length - 1));
+					Assert.InRange(lines.Length - 1, shown - 1, shown);
+				}
+			});
+		}
+
+		[Fact]
+		public void LimitRule_LimitedModeFetchesTheFirst100Rows_ShowAllFetchesThemAll()
+		{
+			Ui.Run(() =>
+			{
+				var main = Ui.Main;
+				Execute("CREATE VIEW vw_ZLimitTest AS SELECT a.ObjectID AS A, b.Alias AS B, c.DisplayName AS C FROM tbl_User a, tbl_User b, tbl_User c");
+				try
+				{
+					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
+					main.toolStripMain_Database_UnityDirDB.PerformClick();
+					ChooseTable("vw_ZLimitTest");
+					Assert.Equal("Rows=100", main.statusRowCount.Text);
+					Assert.Equal(100, main.gridData.Rows.Count);
+					main.toolStripMain_Options_mnuShowAllData.PerformClick();
+					Assert.Equal("Rows=216", main.statusRowCount.Text);
+					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
+					Assert.Equal("Rows=100", main.statusRowCount.Text);
+				}
+				finally
+				{
+					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
+					Execute("DROP VIEW vw_ZLimitTest");
+					main.toolStripMain_Database_UnityDirDB.PerformClick();
+				}
+			});
+		}
+
+		[Theory]
+		[InlineData("CosObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "Class of Service|Display Name=System")]
+		[InlineData("CallHandlerObjectID", "568ef0db-2200-43d9-8cc5-4eb887c272ec", "Call Handler|Display Name=Goodbye|Owner distribution list display name=Undeliverable Messages")]
+		[InlineData("callhandlerobjectid", "2a6723df-b42c-48dd-9831-497816c0dfb8", "Call Handler|Display Name=Operator|Owner subscriber display name=Operator")]
+		[InlineData("UserObjectID", "6407e61b-a50a-4b26-b710-b87b1215d665", "User Template|Display Name=Voice Mail User Template|Alias=voicemailusertemplate")]
+		[InlineData("MailboxObjectID", "82dadf1c-8dcd-40bf-8d8e-7d82f139805b", "Mailbox:jsmith")]
+		[InlineData("MessageObjectID", "a9fb66d6-46bc-4f18-b5cd-349dad227b51", "Message|Subject=Message from 4085551234|Sender=4085551234")]
+		[InlineData("ClusterMasterObjectID", "any", "VM cluster")]
+		[InlineData("Object_PersonalGroupObjectID", "any", "vw_personalgroup")]
+		[InlineData("ObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "")]
+		[InlineData("DisplayName", "Operator", "")]
+		[InlineData("UnknownThingObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "")]
+		[InlineData("CosObjectID", "", null)]
+		[InlineData("UserObjectID", "00000000-0000-0000-0000-000000000000", "(error) could not find user for this ObjectID")]
+		[InlineData("MediaSwitchObjectID", "any", "(error) could not find media switch entry for this ObjectID")]
+		public void ObjectIdLookupRule_DescribesWhatTheIdPointsAt_OrEmptyNullOrError(string pColumn, string pObjectId, string pExpected)
+		{
+			var description = Ui.Run(() => ObjectIdLookup.GetObjectIdDescription(pColumn, pObjectId));
+			Assert.Equal(pExpected?.Replace("|", NL), description);
+		}
+
+		#endregion
+	}
+}

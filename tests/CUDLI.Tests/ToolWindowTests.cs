@@ -1,0 +1,734 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using Calranex.Unity.Connection.CUDLI;
+using Calranex.Utility;
+using Infragistics.Win.UltraWinGrid;
+using ScintillaNET;
+using Xunit;
+using static CUDLI.Tests.ToolWindowHelp;
+
+namespace CUDLI.Tests
+{
+	/// <summary>Jobs 10-15: search, query builder, stored procedures, view source, help, log.</summary>
+	public class ToolWindowTests
+	{
+		private const string JohnSmith = "5f4203c3-fdb1-440b-b746-fe798cc76dce";
+		private const string HeadquartersLocation = "57454572-0f81-4040-8e0d-3e84c29b8b62";
+
+		#region Job 10: search
+
+		[Fact]
+		public void Search_ListsMatchesInThePane_AndAResultGoesToTableColumnAndRow()
+		{
+			Guarded(() =>
+			{
+				var main = Ui.Main;
+				var wasLimited = !main.toolStripMain_Options_mnuShowAllData.Checked;
+				var table = main.gridTables.ActiveRow == null ? null : Text(main.gridTables.ActiveRow, "tabname");
+				try
+				{
+					main.MnuShowAllData_Click(null, EventArgs.Empty);
+					Answer(() => Call(main, "ShowSearchDialog", "Operator"), dialog =>
+					{
+						var search = (FrmSearch)dialog;
+						Field<CheckBox>(search, "checkWholeWords").Checked = true;
+						Field<CheckBox>(search, "checkSkipObjectId").Checked = true;
+						Field<ComboBox>(search, "comboSearchIn").SelectedIndex = 0;
+						Field<Button>(search, "buttonSearch").PerformClick();
+					});
+
+					var pane = Field<Infragistics.Win.UltraWinDock.UltraDockManager>(main, "ultraDockManager_frmMain").PaneFromControl(main.gridSearch);
+					Assert.True(pane.IsVisible);
+					Assert.StartsWith("Database Search [search for:Operator] [matches:", pane.Text);
+					var hit = main.gridSearch.Rows.Cast<UltraGridRow>().Single(r => Text(r, "table") == "tbl_User" && Text(r, "column") == "DisplayName");
+					Assert.Contains(main.gridSearch.Rows.Cast<UltraGridRow>(), r => Text(r, "table") == "tbl_CallHandler");
+					main.gridSearch.ActiveRow = hit;
+
+					Assert.Equal("tbl_User", Text(main.gridTables.ActiveRow, "tabname"));
+					Assert.Equal("DisplayName", Text(main.gridColumns.ActiveRow, "colname"));
+					Assert.Equal("Operator", Text(main.gridData.ActiveRow, "DisplayName"));
+
+					// History: the next search dialog offers it first.
+					using (var next = new FrmSearch())
+					{
+						Call(next, "FrmSearch_Load", null, EventArgs.Empty);
+						Assert.Equal("Operator", Field<ComboBox>(next, "comboSearchString").Items[0]);
+					}
+				}
+				finally
+				{
+					if (wasLimited)
+						main.MnuLimitDataTo100Rows_Click(null, EventArgs.Empty);
+					if (table != null)
+						main.gridTables.ActiveRow = Row(main.gridTables, "tabname", table);
+				}
+			});
+		}
+
+		#endregion
+
+		#region Job 11: query builder
+
+		private static FrmQueryBuilder OpenQueryBuilder()
+		{
+			Click(Ui.Main, "QueryBuilderToolStripMenuItem_Click");
+			Ui.Pump();
+			return FrmQueryBuilder.Default;
+		}
+
+		private static Scintilla Editor(Form pForm) => Field<Scintilla>(pForm, "scintillaSQL");
+
+		private static void TypeInto(Scintilla pEditor, string pChars)
+		{
+			foreach (var ch in pChars)
+				Call(pEditor, "OnKeyPress", new KeyPressEventArgs(ch));
+		}
+
+		/// <summary>The completion list the editor shows, or null when none is up.</summary>
+		private static ListBox CompletionList(Form pForm)
+		{
+			return pForm.Controls.OfType<ListBox>().SingleOrDefault(l => l.Visible);
+		}
+
+		[Fact]
+		public void QueryBuilder_RunsSql_ShowsRows_AndKeepsItInHistory()
+		{
+			Guarded(() =>
+			{
+				var builder = OpenQueryBuilder();
+				var sql = "select Alias, DisplayName from vw_User";
+				Editor(builder).Text = sql;
+				builder.buttonExecuteQuery.PerformClick();
+
+				Assert.Equal(5, builder.gridResults.Rows.Count);
+				Assert.Equal("Rows=5", builder.statusRowCount.Text);
+				Assert.Contains(builder.gridResults.Rows.Cast<UltraGridRow>(), r => Text(r, "Alias") == "jsmith");
+
+				Editor(builder).Text = "";
+				Click(builder, "ToolStripMenuItemQueryHistory_Click");
+				var history = Field<ListBox>(builder, "queryHistoryListBox");
+				Assert.Equal(sql, history.Items[0]);
+				history.SelectedIndex = 0;
+				Click(builder, "QueryHistoryListBox_DoubleClick");
+				Assert.Equal(sql, Editor(builder).Text);
+				builder.Hide();
+			});
+		}
+
+		[Fact]
+		public void QueryBuilder_ShowsTheServersError_AndKeepsNoRowsOrHistory()
+		{
+			Guarded(() =>
+			{
+				var builder = OpenQueryBuilder();
+				var history = Field<List<string>>(builder, "_queryHistory").Count;
+				Editor(builder).Text = "select * from tbl_NoSuchTable";
+				string message = null;
+				Answer(() => builder.buttonExecuteQuery.PerformClick(), box => { message = TextOf(box); box.Close(); });
+
+				Assert.StartsWith("Error executing query: ", message);
+				Assert.Contains("tbl_NoSuchTable", message);
+				Assert.Equal(0, builder.gridResults.Rows.Count);
+				Assert.True(builder.buttonExecuteQuery.Enabled);
+				Assert.Equal(history, Field<List<string>>(builder, "_queryHistory").Count);
+				builder.Hide();
+			});
+		}
+
+		[Theory]
+		[InlineData("select * from vw_user", ".", "DisplayName", "tbl_User")]
+		[InlineData("select * from unitymbxdb1", "::", "tbl_Message", "tbl_User")]
+		[InlineData("select * from unityrptdb::tbl_auditlog", ".", "AuditAlias", "DisplayName")]
+		public void QueryBuilder_CompletesAfterDotAndDoubleColon(string pText, string pTyped, string pOffered, string pNotOffered)
+		{
+			Guarded(() =>
+			{
+				var builder = OpenQueryBuilder();
+				var editor = Editor(builder);
+				editor.Text = pText;
+				editor.CurrentPos = pText.Length;
+				TypeInto(editor, pTyped);
+
+				var list = CompletionList(builder);
+				Assert.NotNull(list);
+				var items = list.Items.Cast<string>().ToList();
+				Assert.Contains(pOffered, items);
+				Assert.DoesNotContain(pNotOffered, items);
+				Assert.Equal(items.OrderBy(i => i, StringComparer.CurrentCulture), items);
+				// The caret is back after the typed characters.
+				Assert.Equal(pText + pTyped, editor.Text);
+				Assert.Equal(editor.Text.Length, editor.CurrentPos);
+				list.Visible = false;
+				builder.Hide();
+			});
+		}
+
+		[Fact]
+		public void QueryBuilder_F1_ShowsTheTablesOfTheMainWindowsDatabase()
+		{
+			Guarded(() =>
+			{
+				var builder = OpenQueryBuilder();
+				var editor = Editor(builder);
+				editor.Text = "select * from ";
+				editor.CurrentPos = editor.Text.Length;
+				Call(editor, "OnKeyDown", new KeyEventArgs(Keys.F1));
+
+				var list = CompletionList(builder);
+				var items = list.Items.Cast<string>().ToList();
+				Assert.Equal(DataDictionary.GetListOfTables(DataDictionary.UniytDatabaseType.UnityDirDB).OrderBy(t => t), items.OrderBy(t => t));
+				list.Visible = false;
+				builder.Hide();
+			});
+		}
+
+		[Fact]
+		public void QueryBuilder_Favorites_AddPickAndDeleteInManage()
+		{
+			Guarded(() =>
+			{
+				var builder = OpenQueryBuilder();
+				var editor = Editor(builder);
+				var name = "fav " + Guid.NewGuid().ToString("N");
+				var sql = "select Alias from vw_User where Alias='jsmith'";
+				var menu = Field<ToolStripMenuItem>(builder, "ToolStripMenuItemFavorites");
+				editor.Text = sql;
+				Answer(() => Click(builder, "ToolStripMenuFavoritesAdd_Click"), input =>
+				{
+					((InputBox)input).DialogValue = name;
+					Press(input, "OK");
+				});
+				var item = menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == name);
+
+				editor.Text = "";
+				item.PerformClick();
+				Assert.Equal(sql, editor.Text);
+
+				Answer(() => Click(builder, "ToolStripMenuFavoritesManage_Click"), manage =>
+				{
+					var list = ((FrmManageFavorites)manage).listFavorites;
+					list.Items.Cast<ListViewItem>().Single(i => i.Text == name).Checked = true;
+					Press(manage, "Delete Checked");
+					Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == name);
+					Press(manage, "Close");
+				});
+				Assert.DoesNotContain(menu.DropDownItems.Cast<ToolStripItem>(), i => i.Text == name);
+				Assert.True(FrmQueryBuilder.IsQueryNameUnique(name));
+				builder.Hide();
+			});
+		}
+
+		[Fact]
+		public void QueryBuilder_SavesItsResultsToCsv()
+		{
+			Guarded(() =>
+			{
+				UseStandInShell();
+				var builder = OpenQueryBuilder();
+				Editor(builder).Text = "select Alias, DisplayName from vw_User where Alias like 'j%' or Alias like 'm%'";
+				builder.buttonExecuteQuery.PerformClick();
+				var file = Path.Combine(Path.GetTempPath(), "cudli-query-" + Guid.NewGuid().ToString("N") + ".csv");
+				try
+				{
+					Answer(() => Click(builder, "SaveAllDataToCsvToolStripMenuItem_Click"), save => SaveAs(save, file));
+					var lines = File.ReadAllLines(file);
+					Assert.Equal("Alias,DisplayName", lines[0]);
+					Assert.Equal(new[] { "jsmith,John Smith", "mgarcia,Maria Garcia" }, lines.Skip(1).OrderBy(l => l));
+				}
+				finally
+				{
+					File.Delete(file);
+					builder.Hide();
+				}
+			});
+		}
+
+		#endregion
+
+		#region Job 12: stored procedures
+
+		private static FrmStoredProcedureView OpenStoredProcedures()
+		{
+			Click(Ui.Main, "StoredProceduresToolStripMenuItem_Click");
+			Ui.Pump();
+			return FrmStoredProcedureView.Default;
+		}
+
+		private static FrmStoredProcedureExecute OpenExecute(FrmStoredProcedureView pView, string pProcedure, params string[] pNameValues)
+		{
+			pView.gridStoredProcedures.ActiveRow = Row(pView.gridStoredProcedures, "procname", pProcedure);
+			Click(pView, "ButtonExecutProc_Click");
+			var execute = Field<FrmStoredProcedureExecute>(pView, "_storedProcExecuteForm");
+			for (var i = 0; i < pNameValues.Length; i += 2)
+				Row(execute.gridParams, "Name", pNameValues[i]).Cells["Value"].Value = pNameValues[i + 1];
+			return execute;
+		}
+
+		[Fact]
+		public void StoredProcedures_ListParsedParametersAndDictionaryInfo_AndViewSourceFindsAndSaves()
+		{
+			Guarded(() =>
+			{
+				var view = OpenStoredProcedures();
+				var file = Path.Combine(Path.GetTempPath(), "cudli-proc-" + Guid.NewGuid().ToString("N") + ".sql");
+				try
+				{
+					var names = view.gridStoredProcedures.Rows.Cast<UltraGridRow>().Select(r => Text(r, "procname")).ToList();
+					Assert.Equal(new[] { "csp_CallHandlerModify", "csp_DistributionListMemberAdd", "csp_LocationUserCount", "csp_UserModifyDisplayName" }, names);
+
+					view.gridStoredProcedures.ActiveRow = Row(view.gridStoredProcedures, "procname", "csp_CallHandlerModify");
+					var parameters = view.gridStoredProcedureParameters.Rows.Cast<UltraGridRow>()
+						.Select(r => Text(r, "Name") + " " + Text(r, "Type") + " " + Text(r, "Required")).ToList();
+					Assert.Equal(new[] { "pObjectID CHAR(36) True", "pDisplayName VARCHAR(64) False", "pAfterMessageCallActionObjectID CHAR(36) False" }, parameters);
+					Assert.StartsWith("csp_CallHandlerModify" + Environment.NewLine + "Description: Changes a call handler's display name", view.txtProcedureInfo.Text);
+
+					view.gridStoredProcedureParameters.ActiveRow = view.gridStoredProcedureParameters.Rows[1];
+					Assert.StartsWith("csp_CallHandlerModify pDisplayName" + Environment.NewLine + "Description: New display name", view.txtParameterInfo.Text);
+
+					string source = null, selected = null, saved = null;
+					Answer(() => Click(view, "ButtonViewSource_Click"),
+						code =>
+						{
+							source = Editor(code).Text;
+							Click(code, "ToolStripMenuItemFind_Click");
+							var find = Application.OpenForms.Cast<Form>().Single(f => f.Owner == code && f.Text == "Find");
+							AllControls(find).OfType<TextBox>().Single().Text = "COALESCE";
+							Press(find, "Find next");
+							selected = Editor(code).SelectedText;
+							find.Close();
+							Click(code, "ToolStripMenuItemSaveToFile_Click");
+							code.Close();
+						},
+						save => SaveAs(save, file),
+						box => { saved = TextOf(box); Press(box, "No"); });
+
+					Assert.StartsWith("CREATE PROCEDURE csp_CallHandlerModify(", source);
+					Assert.EndsWith("END PROCEDURE;", source);
+					Assert.Equal("COALESCE", selected);
+					Assert.StartsWith("File saved.", saved);
+					Assert.Equal(source, File.ReadAllText(file));
+				}
+				finally
+				{
+					File.Delete(file);
+					view.Close();
+				}
+			});
+		}
+
+		[Fact]
+		public void StoredProcedures_ExecuteShowsCommand_RunsAProcedure_AndAFunctionsReturnValue()
+		{
+			Guarded(() =>
+			{
+				var view = OpenStoredProcedures();
+				try
+				{
+					var execute = OpenExecute(view, "csp_UserModifyDisplayName", "pObjectID", JohnSmith, "pDisplayName", "John Q. Smith");
+					string command = null;
+					Answer(() => Click(execute, "ButtonShowCommand_Click"), box => { command = TextOf(box); box.Close(); });
+					var expected = "EXECUTE PROCEDURE csp_UserModifyDisplayName(pObjectID='" + JohnSmith + "', pDisplayName='John Q. Smith', pAuditAlias='"
+						+ Environment.UserDomainName + "\\" + Environment.UserName + "', pAuditComponent='CUDLI')";
+					Assert.Equal("Proc copied to clipboard:" + Environment.NewLine + expected, command);
+					Assert.Equal(expected, Clipboard.GetText());
+
+					string executed = null;
+					try
+					{
+						Answer(() => Click(execute, "ButtonExecutProc_Click"), box => { executed = TextOf(box); box.Close(); });
+						Assert.Equal("Procedure executed", executed);
+						Assert.Equal("John Q. Smith", Query("select DisplayName from vw_User where ObjectID=?", JohnSmith).Rows[0][0]);
+					}
+					finally
+					{
+						execute = OpenExecute(view, "csp_UserModifyDisplayName", "pObjectID", JohnSmith, "pDisplayName", "John Smith");
+						Answer(() => Click(execute, "ButtonExecutProc_Click"), box => box.Close());
+					}
+
+					execute = OpenExecute(view, "csp_LocationUserCount", "pLocationObjectID", HeadquartersLocation);
+					string returned = null;
+					Answer(() => Click(execute, "ButtonExecutProc_Click"), box => { returned = TextOf(box); box.Close(); });
+					var users = Query("select count(*) from tbl_User where LocationObjectID=? and IsTemplate=0", HeadquartersLocation).Rows[0][0];
+					Assert.Equal("Function exectued, return (copied to clipboard)=" + users, returned);
+				}
+				finally
+				{
+					Field<FrmStoredProcedureExecute>(view, "_storedProcExecuteForm")?.Close();
+					view.Close();
+				}
+			});
+		}
+
+		#endregion
+
+		#region Job 13: database view source
+
+		[Fact]
+		public void ViewSource_ListsTheViews_AndShowsEachOnesSource()
+		{
+			Guarded(() =>
+			{
+				Click(Ui.Main, "DatabaseViewSourceToolStripMenuItem_Click");
+				var form = FrmViewSource.Default;
+				try
+				{
+					var views = form.gridTables.Rows.Cast<UltraGridRow>().ToList();
+					Assert.Contains(views, r => Text(r, "tabname") == "vw_User");
+					Assert.All(views, r => Assert.StartsWith("vw_", Text(r, "tabname")));
+					foreach (var view in views)
+					{
+						form.gridTables.ActiveRow = view;
+						Assert.StartsWith("create view " + Text(view, "tabname") + " ", form.scintillaSQL.Text, StringComparison.OrdinalIgnoreCase);
+					}
+					form.gridTables.ActiveRow = Row(form.gridTables, "tabname", "vw_COS");
+					Assert.Equal("create view vw_COS " + Environment.NewLine + Environment.NewLine
+						+ "as select ObjectID, DisplayName, MaxMsgLength, CanRecordName, MoveToDeletedFolder FROM tbl_COS", form.scintillaSQL.Text, ignoreCase: true);
+				}
+				finally
+				{
+					form.Close();
+				}
+			});
+		}
+
+		#endregion
+
+		#region Job 14: help, about, version check
+
+		[Fact]
+		public void Help_FindsTheHelpPage_AndHandsItToTheShell()
+		{
+			Guarded(() =>
+			{
+				// The program looks beside its own assembly, which a test run may have shadow-copied: the
+				// page is put there as the build puts it beside CUDLI.exe.
+				var install = Path.GetDirectoryName(typeof(GlobalItems).Assembly.Location);
+				var page = Path.Combine(install, "Help", "CUDLI.htm");
+				var placed = !File.Exists(page);
+				if (placed)
+				{
+					Directory.CreateDirectory(Path.GetDirectoryName(page));
+					File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "CUDLI.htm"), page);
+				}
+				string message = null;
+				try
+				{
+					Answer(() => Click(Ui.Main, "ToolStripMain_Help_Help_Click"), box => { message = TextOf(box); box.Close(); });
+				}
+				finally
+				{
+					if (placed)
+						File.Delete(page);
+				}
+				// Mono cannot hand a document to the desktop, so the program names the page it found.
+				Assert.Equal("Error launching help file: " + install + "\\Help\\CUDLI.htm", message);
+			});
+		}
+
+		[Fact]
+		public void About_ShowsNameAndVersion()
+		{
+			Guarded(() =>
+			{
+				Ui.Main.AboutToolStripMenuItem_Click(null, EventArgs.Empty);
+				var about = FrmAboutBox.Default;
+				Assert.True(about.Visible);
+				Assert.Equal("CUDLI", about.labelProductName.Text);
+				Assert.Equal("Version " + typeof(FrmMain).Assembly.GetName().Version, about.labelVersion.Text);
+				Click(about, "ButtonOk_Click");
+				Assert.False(about.Visible);
+			});
+		}
+
+		[Fact]
+		public void CheckForUpdatedVersion_ReadsTheHomePage_AndReportsTheNewerVersion()
+		{
+			Guarded(() =>
+			{
+				var saved = My.Settings.Default.AppHomePage;
+				var page = new Uri(RepoPath("stubs", "apphome", "CUDLI.html")).AbsoluteUri;
+				string message = null;
+				My.Settings.Default.AppHomePage = page;
+				try
+				{
+					Answer(() => Click(Ui.Main, "CheckForUpdatedVersionToolStripMenuItem_Click"), box => { message = TextOf(box); box.Close(); });
+				}
+				finally
+				{
+					My.Settings.Default.AppHomePage = saved;
+				}
+				Assert.StartsWith("A newer version is available: 1.2.0.0 (you are running " + typeof(FrmMain).Assembly.GetName().Version + ").", message);
+				Assert.Contains(page, message);
+			});
+		}
+
+		#endregion
+
+		#region Job 15: log
+
+		[Fact]
+		public void Log_HoldsTheErrorOfAFailedQuery_WhenViewed()
+		{
+			Guarded(() =>
+			{
+				var start = LogLength();
+				var connection = GlobalItems.oConnectionServer.CxnDbConnection;
+				var views = FrmViewSource.Default;
+				connection.Close();
+				try
+				{
+					views.GetViewNames();
+				}
+				finally
+				{
+					connection.Open();
+					// The error is also shown to the user in a (non-modal) notice.
+					foreach (var notice in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == typeof(Form)).ToList())
+						notice.Close();
+				}
+				try
+				{
+					Click(Ui.Main, "ViewCurrentLogFileToolStripMenuItem_Click");
+				}
+				catch (Win32Exception)
+				{
+					// Mono cannot hand a document to the desktop; the log was flushed before the hand-off.
+				}
+				Assert.Contains("(error) Unable to fetch table data from database in GetViewNames:", LogSince(start));
+			});
+		}
+
+		#endregion
+	}
+
+	/// <summary>Reflection, modal-dialog answering and small lookups for the tool window tests.</summary>
+	internal static class ToolWindowHelp
+	{
+		private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+		/// <summary>Calls a (private) method as the program would, unwrapping what it throws.</summary>
+		public static object Call(object pTarget, string pMethod, params object[] pArgs)
+		{
+			var type = pTarget as Type ?? pTarget.GetType();
+			var method = type.GetMethods(Any).Single(m => m.Name == pMethod && m.GetParameters().Length == pArgs.Length);
+			try
+			{
+				return method.Invoke(pTarget is Type ? null : pTarget, pArgs);
+			}
+			catch (TargetInvocationException ex)
+			{
+				ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+				throw;
+			}
+		}
+
+		public static void Click(object pForm, string pHandler) => Call(pForm, pHandler, null, EventArgs.Empty);
+
+		public static T Field<T>(object pTarget, string pName)
+		{
+			for (var type = pTarget.GetType(); type != null; type = type.BaseType)
+			{
+				var field = type.GetField(pName, Any | BindingFlags.DeclaredOnly);
+				if (field != null)
+					return (T)field.GetValue(pTarget);
+			}
+			return default(T);
+		}
+
+		// Set while Answer runs, so the guard leaves the dialogs to it.
+		private static int _answering;
+
+		/// <summary>
+		/// Runs a test step on the UI thread (Ui.Run); a modal dialog that no Answer expects is closed and
+		/// fails the test, so none can hang the run.
+		/// </summary>
+		public static void Guarded(Action pStep)
+		{
+			Ui.Run(() =>
+			{
+				Exception error = null;
+				var guard = new Timer { Interval = 200 };
+				guard.Tick += (s, e) =>
+				{
+					var form = _answering > 0 ? null : Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+					if (form == null)
+						return;
+					error = error ?? new Exception("unexpected dialog: " + TextOf(form));
+					form.Close();
+				};
+				guard.Start();
+				try
+				{
+					pStep();
+				}
+				finally
+				{
+					guard.Stop();
+					guard.Dispose();
+				}
+				if (error != null)
+					throw error;
+			});
+		}
+
+		/// <summary>
+		/// Runs pAction; each modal dialog it opens (also from inside an answer) goes to the next answer
+		/// in turn. A dialog with no answer left is closed and fails the test, so none stays open.
+		/// </summary>
+		public static void Answer(Action pAction, params Action<Form>[] pAnswers)
+		{
+			var answers = new Queue<Action<Form>>(pAnswers);
+			var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+			var timers = new List<Timer>();
+			var errors = new List<Exception>();
+			Action arm = null;
+			arm = () =>
+			{
+				var timer = new Timer { Interval = 50 };
+				timers.Add(timer);
+				timer.Tick += (s, e) =>
+				{
+					var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
+					if (form == null)
+						return;
+					timer.Stop();
+					handled.Add(form);
+					// A fresh timer watches for the next dialog, even one this answer opens.
+					arm();
+					if (answers.Count == 0)
+					{
+						errors.Add(new Exception("unexpected dialog: " + TextOf(form)));
+						form.Close();
+						return;
+					}
+					try
+					{
+						answers.Dequeue()(form);
+					}
+					catch (Exception ex)
+					{
+						errors.Add(ex);
+						if (form.Visible)
+							form.Close();
+						return;
+					}
+					// A dialog that its answer should have closed may not stay open.
+					var watchdog = new Timer { Interval = 2000 };
+					timers.Add(watchdog);
+					watchdog.Tick += (s2, e2) =>
+					{
+						watchdog.Stop();
+						if (!form.Visible)
+							return;
+						errors.Add(new Exception("dialog stayed open after its answer: " + TextOf(form)));
+						form.Close();
+					};
+					watchdog.Start();
+				};
+				timer.Start();
+			};
+			arm();
+			_answering++;
+			try
+			{
+				pAction();
+			}
+			finally
+			{
+				_answering--;
+				foreach (var timer in timers)
+				{
+					timer.Stop();
+					timer.Dispose();
+				}
+			}
+			if (errors.Count > 0)
+				ExceptionDispatchInfo.Capture(errors[0]).Throw();
+			Assert.True(answers.Count == 0, answers.Count + " expected dialog(s) did not open");
+		}
+
+		/// <summary>A message box's text, else the form's caption.</summary>
+		public static string TextOf(Form pForm)
+		{
+			return Field<string>(pForm, "msgbox_text") ?? pForm.Text;
+		}
+
+		public static IEnumerable<Control> AllControls(Control pParent)
+		{
+			foreach (Control child in pParent.Controls)
+			{
+				yield return child;
+				foreach (var grandChild in AllControls(child))
+					yield return grandChild;
+			}
+		}
+
+		public static void Press(Form pForm, string pButtonText)
+		{
+			AllControls(pForm).OfType<Button>().First(b => b.Text.Replace("&", "").Trim() == pButtonText).PerformClick();
+		}
+
+		/// <summary>Answers a save file dialog with pPath.</summary>
+		public static void SaveAs(Form pDialog, string pPath)
+		{
+			// Under Mono the dialog is a managed form whose owner is the SaveFileDialog.
+			var fileDialog = Field<object>(pDialog, "owner");
+			Field<ComboBox>(fileDialog, "fileNameComboBox").Text = pPath;
+			Press(pDialog, "Save");
+		}
+
+		public static UltraGridRow Row(UltraGrid pGrid, string pKey, string pValue)
+		{
+			return pGrid.Rows.Cast<UltraGridRow>().Single(r => string.Equals(Convert.ToString(r.Cells[pKey].Value).Trim(), pValue, StringComparison.OrdinalIgnoreCase));
+		}
+
+		public static string Text(UltraGridRow pRow, string pKey) => Convert.ToString(pRow.Cells[pKey].Value).Trim();
+
+		public static string RepoPath(params string[] pParts)
+		{
+			var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+			return Path.Combine(new[] { root }.Concat(pParts).ToArray());
+		}
+
+		/// <summary>Puts the stand-in desktop shell (explorer.exe) on the PATH, as the README's start command does.</summary>
+		public static void UseStandInShell()
+		{
+			var bin = RepoPath("stubs", "bin");
+			var path = Environment.GetEnvironmentVariable("PATH") ?? "";
+			if (!path.Split(Path.PathSeparator).Contains(bin))
+				Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
+		}
+
+		/// <summary>A query on the stand-in server's current database (test setup and checks).</summary>
+		public static DataTable Query(string pSql, params object[] pArgs)
+		{
+			var result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataTableBlocking(pSql, out DataTable table, false, pArgs);
+			Assert.True(result.Successful, result.ToString());
+			return table;
+		}
+
+		public static long LogLength()
+		{
+			var log = Calranex.Utility.Logger.CurrentLogFileName;
+			return File.Exists(log) ? new FileInfo(log).Length : 0;
+		}
+
+		/// <summary>What the log got since it was pLength long.</summary>
+		public static string LogSince(long pLength)
+		{
+			using (var stream = new FileStream(Calranex.Utility.Logger.CurrentLogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+			using (var reader = new StreamReader(stream))
+			{
+				stream.Seek(pLength, SeekOrigin.Begin);
+				return reader.ReadToEnd();
+			}
+		}
+	}
+}
