@@ -5,13 +5,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Calranex.Unity.Connection.CUDLI;
 using Calranex.Utility;
-using IBM.Data.Informix;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using static CUDLI.Tests.TestHelp;
 
 namespace CUDLI.Tests
 {
@@ -22,95 +21,17 @@ namespace CUDLI.Tests
 
 		#region helpers
 
-		/// <summary>Calls a (private) method of the object or of its base classes, e.g. a handler or OnKeyDown.</summary>
-		private static object Call(object pTarget, string pName, params object[] pArgs)
+		/// <summary>Answers a message box (only) with the button of the given text.</summary>
+		private static Action<Form> MessageBoxButton(string pButton) => box =>
 		{
-			for (var type = pTarget.GetType(); type != null; type = type.BaseType)
-			{
-				var method = type.GetMethod(pName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (method == null)
-					continue;
-				try
-				{
-					return method.Invoke(pTarget, pArgs);
-				}
-				catch (TargetInvocationException ex)
-				{
-					ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-				}
-			}
-			throw new MissingMethodException(pTarget.GetType().Name, pName);
-		}
-
-		private static T Field<T>(object pTarget, string pName) =>
-			(T)pTarget.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pTarget);
-
-		/// <summary>Runs pAction while a timer answers the first other window for which pAnswer returns true.</summary>
-		private static void Answering(Func<Form, bool> pAnswer, Action pAction)
-		{
-			var answered = false;
-			using (var timer = new Timer { Interval = 100 })
-			{
-				timer.Tick += (s, e) =>
-				{
-					foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != Ui.Main).ToList())
-						if (!answered && pAnswer(form))
-						{
-							answered = true;
-							timer.Stop();
-						}
-				};
-				timer.Start();
-				pAction();
-			}
-			Assert.True(answered, "the expected dialog did not appear");
-		}
-
-		/// <summary>Answers a message box with the button of the given text.</summary>
-		private static bool Press(Form pForm, string pButton)
-		{
-			var button = pForm.Controls.OfType<Button>().FirstOrDefault(b => b.Text == pButton);
-			if (!pForm.GetType().Name.Contains("MessageBox") || button == null)
-				return false;
-			button.PerformClick();
-			return true;
-		}
-
-		/// <summary>Fills the save dialog's file name with pPath and presses Save; pShownName gets the name it offered.</summary>
-		private static Func<Form, bool> SaveAs(string pPath, Action<string> pShownName)
-		{
-			return form =>
-			{
-				var save = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-				if (save == null)
-					return false;
-				var name = form.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith("_CSVDump.CSV"));
-				pShownName(name.Text);
-				name.Text = pPath;
-				save.PerformClick();
-				return true;
-			};
-		}
-
-		private static string TempFile(string pName)
-		{
-			var folder = Path.Combine(Path.GetTempPath(), "cudli-tests-main");
-			Directory.CreateDirectory(folder);
-			var file = Path.Combine(folder, pName);
-			File.Delete(file);
-			return file;
-		}
-
-		/// <summary>The stand-in shell (stubs/bin/explorer.exe) on the PATH, as the README's start command has it.</summary>
-		private static void ShellOnPath()
-		{
-			var bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "bin"));
-			var path = Environment.GetEnvironmentVariable("PATH") ?? "";
-			if (!path.Split(Path.PathSeparator).Contains(bin))
-				Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
-		}
+			Assert.Contains("MessageBox", box.GetType().Name);
+			Press(box, pButton);
+		};
 
 		private static DataGridView View(UltraGrid pGrid) => pGrid.Controls.OfType<DataGridView>().Single();
+
+		/// <summary>Types pText into the filter box the grid shows above column pKey, as a user would.</summary>
+		private static void TypeFilter(UltraGrid pGrid, string pKey, string pText) => pGrid.Controls.Find(pKey, true).OfType<TextBox>().Single().Text = pText;
 
 		private static List<string> Values(UltraGrid pGrid, string pColumn, bool pVisibleOnly = false) =>
 			pGrid.Rows.Where(r => !pVisibleOnly || View(pGrid).Rows[r.Index].Visible).Select(r => Convert.ToString(r.Cells[pColumn].Value)).ToList();
@@ -119,7 +40,7 @@ namespace CUDLI.Tests
 		private static void ChooseTable(string pName)
 		{
 			Ui.Main.gridTables.ActiveRow = null;
-			Ui.Main.gridTables.ActiveRow = Ui.Main.gridTables.Rows.First(r => r.Cells["tabname"].Value.ToString() == pName);
+			Ui.Main.gridTables.ActiveRow = Row(Ui.Main.gridTables, "tabname", pName);
 		}
 
 		/// <summary>The center of a data grid cell, in the coordinates of the grid's inner view.</summary>
@@ -145,12 +66,6 @@ namespace CUDLI.Tests
 			typeof(TimeZone).GetField("currentTimeZone", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, null);
 		}
 
-		private static int Execute(string pSql)
-		{
-			using (var command = new IfxCommand(pSql, GlobalItems.oConnectionServer.CxnDbConnection))
-				return command.ExecuteNonQuery();
-		}
-
 		#endregion
 
 		#region jobs
@@ -174,10 +89,9 @@ namespace CUDLI.Tests
 				Call(main.gridTables, "OnKeyDown", new KeyEventArgs(Keys.Up));
 				Assert.Equal("tbl_User", main.gridTables.ActiveRow.Cells["tabname"].Value);
 
-				var tabname = main.gridTables.DisplayLayout.Bands[0].Columns["tabname"];
 				try
 				{
-					tabname.FilterText = "callh";
+					TypeFilter(main.gridTables, "tabname", "callh");
 					Assert.Equal(new[] { "tbl_CallHandler", "vw_CallHandler" }, Values(main.gridTables, "tabname", true));
 					main.gridTables.ActiveRow = null;
 					Call(main.gridTables, "OnKeyDown", new KeyEventArgs(Keys.Down));
@@ -213,12 +127,12 @@ namespace CUDLI.Tests
 				var view = View(main.gridData);
 				Assert.True(view.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) > view.ClientSize.Width, "tbl_User should be wider than the data pane");
 
-				main.gridColumns.ActiveRow = main.gridColumns.Rows.First(r => r.Cells["colname"].Value.ToString() == "ObjectID");
+				main.gridColumns.ActiveRow = Row(main.gridColumns, "colname", "ObjectID");
 				Assert.StartsWith("tbl_User.ObjectID", main.txtColumnInfo.Text);
 				Assert.Contains("Unique identifier of the user.", main.txtColumnInfo.Text);
 				Assert.True(view.HorizontalScrollingOffset > 0);
 
-				main.gridColumns.ActiveRow = main.gridColumns.Rows.First(r => r.Cells["colname"].Value.ToString() == "Alias");
+				main.gridColumns.ActiveRow = Row(main.gridColumns, "colname", "Alias");
 				Assert.Contains("Unique short name", main.txtColumnInfo.Text);
 				Assert.Equal(0, view.HorizontalScrollingOffset);
 			});
@@ -309,10 +223,10 @@ namespace CUDLI.Tests
 				Assert.Equal("", Field<ToolStripStatusLabel>(main, "statusVisibleRows").Text);
 				try
 				{
-					main.gridData.DisplayLayout.Bands[0].Columns["DisplayName"].FilterText = "SMITH";
+					TypeFilter(main.gridData, "DisplayName", "SMITH");
 					Assert.Equal(new[] { "John Smith" }, Values(main.gridData, "DisplayName", true));
 					Assert.Equal("Visible Rows=1", Field<ToolStripStatusLabel>(main, "statusVisibleRows").Text);
-					main.gridData.DisplayLayout.Bands[0].Columns["Alias"].FilterText = "nobody";
+					TypeFilter(main.gridData, "Alias", "nobody");
 					Assert.Equal("Visible Rows=0", Field<ToolStripStatusLabel>(main, "statusVisibleRows").Text);
 				}
 				finally
@@ -325,7 +239,7 @@ namespace CUDLI.Tests
 		[Fact]
 		public void Job7_CsvExport_EntireGridAndVisibleRowsOnly_HandsTheFolderToTheShell()
 		{
-			ShellOnPath();
+			UseStandInShell();
 			Ui.Run(() =>
 			{
 				var main = Ui.Main;
@@ -335,7 +249,7 @@ namespace CUDLI.Tests
 				var offered = "";
 
 				var entire = TempFile("entire.csv");
-				Answering(SaveAs(entire, n => offered = n), () => main.toolStripMain_File_DumpEntireGridToCSV.PerformClick());
+				Answer(() => main.toolStripMain_File_DumpEntireGridToCSV.PerformClick(), save => offered = SaveAs(save, entire));
 				Assert.Equal(GlobalItems.oConnectionServer.DatabaseServerIpAddress + "_" + main.gridData.Rows[1].Cells[0].Value + "_CSVDump.CSV", Path.GetFileName(offered));
 				var lines = File.ReadAllLines(entire);
 				Assert.Equal(header, lines[0]);
@@ -345,8 +259,8 @@ namespace CUDLI.Tests
 				var visible = TempFile("visible.csv");
 				try
 				{
-					main.gridData.DisplayLayout.Bands[0].Columns["Alias"].FilterText = "smith";
-					Answering(SaveAs(visible, n => { }), () => main.toolStripMain_File_DumpVisibleRowsToCSV.PerformClick());
+					TypeFilter(main.gridData, "Alias", "smith");
+					Answer(() => main.toolStripMain_File_DumpVisibleRowsToCSV.PerformClick(), save => Assert.EndsWith("_CSVDump.CSV", SaveAs(save, visible)));
 				}
 				finally
 				{
@@ -366,7 +280,7 @@ namespace CUDLI.Tests
 				var main = Ui.Main;
 				ChooseTable("tbl_User");
 				Ui.Pump();
-				var row = main.gridData.Rows.First(r => r.Cells["Alias"].Value.ToString() == "jsmith");
+				var row = Row(main.gridData, "Alias", "jsmith");
 				row.Cells["FirstName"].Value = "John, Jr.";
 				var at = CellCenter("DisplayName", row.Index);
 				Call(View(main.gridData), "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
@@ -387,14 +301,12 @@ namespace CUDLI.Tests
 
 					main.toolStripMain_Options_mnuShowAllData.PerformClick();
 					var searched = "";
-					Answering(f =>
+					Answer(() => Field<ToolStripMenuItem>(main, "searchForCellValueToolStripMenuItem").PerformClick(), f =>
 					{
-						if (!(f is FrmSearch search))
-							return false;
+						var search = (FrmSearch)f;
 						searched = search.SearchString;
 						search.DialogResult = DialogResult.Cancel;
-						return true;
-					}, () => Field<ToolStripMenuItem>(main, "searchForCellValueToolStripMenuItem").PerformClick());
+					});
 					Assert.Equal("John Smith", searched);
 				}
 				finally
@@ -413,7 +325,7 @@ namespace CUDLI.Tests
 				var main = Ui.Main;
 				ChooseTable("tbl_User");
 				Ui.Pump();
-				var row = main.gridData.Rows.First(r => r.Cells["Alias"].Value.ToString() == "operator");
+				var row = Row(main.gridData, "Alias", "operator");
 
 				// The stored time is UTC (2012-03-14 09:20:01); shown in a +05:30 zone.
 				var zone = Environment.GetEnvironmentVariable("TZ");
@@ -445,15 +357,7 @@ namespace CUDLI.Tests
 				var timer = Field<Timer>(main, "TimerKeepAlive");
 				var server = GlobalItems.oConnectionServer;
 				var status = server.GetType().GetProperty("DatabaseConnectionStatus");
-				Func<List<string>> databases = () =>
-				{
-					var names = new List<string>();
-					using (var command = new IfxCommand("PRAGMA database_list", GlobalItems.oConnectionServer.CxnDbConnection))
-					using (var reader = command.ExecuteReader())
-						while (reader.Read())
-							names.Add(reader.GetString(1));
-					return names;
-				};
+				Func<List<string>> databases = () => Query("PRAGMA database_list").Rows.Cast<DataRow>().Select(r => (string)r[1]).ToList();
 				try
 				{
 					main.toolStripMain_Database_UnityDynDB.PerformClick();
@@ -479,7 +383,7 @@ namespace CUDLI.Tests
 			{
 				var main = Ui.Main;
 				var layoutFile = AppDomain.CurrentDomain.BaseDirectory + "CUDLI.ultraDockManager_frmMain.bin";
-				var pane = Field<Infragistics.Win.UltraWinDock.UltraDockManager>(main, "ultraDockManager_frmMain").PaneFromControl(main.gridColumns);
+				var pane = Pane(main.gridColumns);
 				var settings = global::My.Settings.Default;
 				Func<Rectangle> saved = () =>
 				{
@@ -488,10 +392,10 @@ namespace CUDLI.Tests
 				};
 				var original = main.Bounds;
 				main.Bounds = new Rectangle(120, 80, 1000, 650);
-				Answering(f => Press(f, "No"), () => main.toolStripMain_File_Exit.PerformClick());
+				Answer(() => main.toolStripMain_File_Exit.PerformClick(), MessageBoxButton("No"));
 				Assert.Equal(main.Bounds, saved());
 				main.Bounds = new Rectangle(140, 90, 1100, 700);
-				Answering(f => Press(f, "No"), () => main.Close());
+				Answer(() => main.Close(), MessageBoxButton("No"));
 				Ui.Pump();
 				Assert.False(main.IsDisposed);
 				Assert.True(main.Visible);
@@ -525,7 +429,7 @@ namespace CUDLI.Tests
 		[Fact]
 		public void CsvRule_QuotesOnlyValuesWithAComma_VisibleRowsOnlySkipsRowsOffScreen_EmptyGridExportsNothing()
 		{
-			ShellOnPath();
+			UseStandInShell();
 			Ui.Run(() =>
 			{
 				var table = new DataTable();
@@ -540,19 +444,19 @@ namespace CUDLI.Tests
 					form.Controls.Add(grid);
 					form.Show();
 					var offered = "";
-					Answering(f => Press(f, "OK"), () => FrmMain.DumpDataGridToCsv(false, grid, "Rules"));
+					Answer(() => FrmMain.DumpDataGridToCsv(false, grid, "Rules"), MessageBoxButton("OK"));
 
 					grid.DataSource = table;
 					Ui.Pump();
 					var entire = TempFile("rules-entire.csv");
-					Answering(SaveAs(entire, n => offered = n), () => FrmMain.DumpDataGridToCsv(false, grid, "Rules"));
+					Answer(() => FrmMain.DumpDataGridToCsv(false, grid, "Rules"), save => offered = SaveAs(save, entire));
 					Assert.Equal(GlobalItems.oConnectionServer.DatabaseServerIpAddress + "_Rules_CSVDump.CSV", Path.GetFileName(offered));
 					var lines = File.ReadAllLines(entire);
 					Assert.Equal(new[] { "Name,Note", "\"a,b\",say \"hi\"", "row1," }, lines.Take(3));
 					Assert.Equal(41, lines.Length);
 
 					var visible = TempFile("rules-visible.csv");
-					Answering(SaveAs(visible, n => { }), () => FrmMain.DumpDataGridToCsv(true, grid, "Rules"));
+					Answer(() => FrmMain.DumpDataGridToCsv(true, grid, "Rules"), save => Assert.EndsWith("_CSVDump.CSV", SaveAs(save, visible)));
 					lines = File.ReadAllLines(visible);
 					var shown = View(grid).Rows.Cast<DataGridViewRow>().Count(r => r.Displayed);
 					Assert.InRange(shown, 2, 20);
@@ -568,7 +472,7 @@ namespace CUDLI.Tests
 			Ui.Run(() =>
 			{
 				var main = Ui.Main;
-				Execute("CREATE VIEW vw_ZLimitTest AS SELECT a.ObjectID AS A, b.Alias AS B, c.DisplayName AS C FROM tbl_User a, tbl_User b, tbl_User c");
+				Query("CREATE VIEW vw_ZLimitTest AS SELECT a.ObjectID AS A, b.Alias AS B, c.DisplayName AS C FROM tbl_User a, tbl_User b, tbl_User c");
 				try
 				{
 					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
@@ -584,7 +488,7 @@ namespace CUDLI.Tests
 				finally
 				{
 					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
-					Execute("DROP VIEW vw_ZLimitTest");
+					Query("DROP VIEW vw_ZLimitTest");
 					main.toolStripMain_Database_UnityDirDB.PerformClick();
 				}
 			});

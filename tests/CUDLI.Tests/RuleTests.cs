@@ -8,7 +8,7 @@ using IBM.Data.Informix;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using static CUDLI.Tests.ToolWindowHelp;
+using static CUDLI.Tests.TestHelp;
 using DbType = Calranex.Utility.DataDictionary.UniytDatabaseType;
 
 namespace CUDLI.Tests
@@ -200,31 +200,18 @@ namespace CUDLI.Tests
 		[Fact]
 		public void Search_RowNumbersPointAtTheValueInTheMainDataGrid()
 		{
-			Guarded(() =>
+			Guarded(() => ShowingAllData(() =>
 			{
 				var main = Ui.Main;
-				var wasLimited = !main.toolStripMain_Options_mnuShowAllData.Checked;
-				var table = main.gridTables.ActiveRow == null ? null : Text(main.gridTables.ActiveRow, "tabname");
-				try
+				var results = Search("57454572-0f81-4040-8e0d-3e84c29b8b62", false, false, 0).Rows.Cast<DataRow>().ToList();
+				Assert.Contains(results, r => (int)r["Row"] > 3);
+				foreach (var inTable in results.GroupBy(r => (string)r["table"]))
 				{
-					main.MnuShowAllData_Click(null, EventArgs.Empty);
-					var results = Search("57454572-0f81-4040-8e0d-3e84c29b8b62", false, false, 0).Rows.Cast<DataRow>().ToList();
-					Assert.Contains(results, r => (int)r["Row"] > 3);
-					foreach (var inTable in results.GroupBy(r => (string)r["table"]))
-					{
-						main.gridTables.ActiveRow = Row(main.gridTables, "tabname", inTable.Key);
-						foreach (var result in inTable)
-							Assert.Equal(result["value"], Text(main.gridData.Rows[(int)result["Row"] - 1], (string)result["column"]));
-					}
+					main.gridTables.ActiveRow = Row(main.gridTables, "tabname", inTable.Key);
+					foreach (var result in inTable)
+						Assert.Equal(result["value"], Text(main.gridData.Rows[(int)result["Row"] - 1], (string)result["column"]));
 				}
-				finally
-				{
-					if (wasLimited)
-						main.MnuLimitDataTo100Rows_Click(null, EventArgs.Empty);
-					if (table != null)
-						main.gridTables.ActiveRow = Row(main.gridTables, "tabname", table);
-				}
-			});
+			}));
 		}
 
 		#endregion
@@ -243,11 +230,11 @@ namespace CUDLI.Tests
 				string message = null;
 				try
 				{
-					Field<ScintillaNET.Scintilla>(builder, "scintillaSQL").Text = "select * from vw_User";
+					Editor(builder).Text = "select * from vw_User";
 					Answer(() => Click(builder, "ToolStripMenuFavoritesAdd_Click"), answerName);
 					Assert.False(FrmQueryBuilder.IsQueryNameUnique(name));
 
-					Field<ScintillaNET.Scintilla>(builder, "scintillaSQL").Text = "select * from vw_COS";
+					Editor(builder).Text = "select * from vw_COS";
 					Answer(() => Click(builder, "ToolStripMenuFavoritesAdd_Click"), answerName, box => { message = TextOf(box); box.Close(); });
 
 					Assert.Equal("There is already a favorite item with that name, please select another", message);

@@ -18,7 +18,7 @@ namespace Calranex.Utility
 		/// What CheckForUpdatedVersionBlocking shows: the published version (the first d.d.d or
 		/// d.d.d.d on the page) against the running one, or that the page could not be read (logged).
 		/// </summary>
-		public static string GetVersionCheckMessage(string pUrl)
+		private static string GetVersionCheckMessage(string pUrl)
 		{
 			var running = typeof(ApplicationVersionCheck).Assembly.GetName().Version;
 			string page;

@@ -342,25 +342,6 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		/// <summary>
-		/// The "contains" filter typed for this column (case-insensitive); setting it acts as if the user
-		/// typed it in the column's filter box.
-		/// </summary>
-		public string FilterText
-		{
-			get => FilterValue;
-			set
-			{
-				if (FilterBox != null)
-					FilterBox.Text = value ?? "";
-				else
-				{
-					FilterValue = value ?? "";
-					Grid?.ApplyFilter(this);
-				}
-			}
-		}
-
 		internal void SetNaturalWidth(int pWidth) => _width = pWidth;
 
 		/// <summary>Sizes the column to its header and cells (AllRowsInBand) or the displayed ones.</summary>

@@ -403,7 +403,7 @@ namespace Infragistics.Win.UltraWinGrid
 			pColumn.SetNaturalWidth(pColumn.Width);
 			View.Columns.Add(viewColumn);
 
-			var box = new TextBox { BorderStyle = BorderStyle.FixedSingle, Visible = false };
+			var box = new TextBox { Name = pColumn.Key, BorderStyle = BorderStyle.FixedSingle, Visible = false };
 			box.TextChanged += (s, e) =>
 			{
 				if (_clearingFilters)

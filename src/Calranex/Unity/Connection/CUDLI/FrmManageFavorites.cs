@@ -47,7 +47,7 @@ namespace Calranex.Unity.Connection.CUDLI
 		/// <summary>
 		/// Deletes the favourite with this name from the settings database.
 		/// </summary>
-		public static bool DeleteFavorite(string pName)
+		internal static bool DeleteFavorite(string pName)
 		{
 			using (var cmd = new System.Data.SQLite.SQLiteCommand())
 			{
