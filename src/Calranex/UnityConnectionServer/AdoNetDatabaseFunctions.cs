@@ -40,14 +40,7 @@ namespace Calranex.UnityConnectionServer
 		/// <summary>Runs pSql (with `?` parameters taken from pArgs in order) into a new DataSet.</summary>
 		public DbFetchResult FillDataSetBlocking(string pSql, out DataSet pDataSet, bool pLogError = false, params object[] pArgs)
 		{
-			var ds = new DataSet();
-			var result = Execute("FillDataSetBlocking", false, false, pLogError, newCommand =>
-			{
-				using (var adapter = new IfxDataAdapter(newCommand(pSql, pArgs)))
-					adapter.Fill(ds);
-			});
-			pDataSet = result.Successful ? ds : null;
-			return result;
+			return FillDataSet("FillDataSetBlocking", false, pLogError, pSql, pArgs, out pDataSet);
 		}
 
 		/// <summary>Runs pSql (with `?` parameters taken from pArgs in order) into a new DataTable.</summary>
@@ -66,10 +59,15 @@ namespace Calranex.UnityConnectionServer
 		/// <summary>Runs pSql into a new DataSet off the UI thread; the splash screen's Cancel abandons it.</summary>
 		public DbFetchResult FillDataSetBackground(string pSql, out DataSet pDataSet)
 		{
+			return FillDataSet("FillDataSetBackground", true, false, pSql, null, out pDataSet);
+		}
+
+		private DbFetchResult FillDataSet(string pCaller, bool pBackground, bool pLogError, string pSql, object[] pArgs, out DataSet pDataSet)
+		{
 			var ds = new DataSet();
-			var result = Execute("FillDataSetBackground", true, false, false, newCommand =>
+			var result = Execute(pCaller, pBackground, false, pLogError, newCommand =>
 			{
-				using (var adapter = new IfxDataAdapter(newCommand(pSql, null)))
+				using (var adapter = new IfxDataAdapter(newCommand(pSql, pArgs)))
 					adapter.Fill(ds);
 			});
 			pDataSet = result.Successful ? ds : null;
@@ -325,7 +323,7 @@ namespace Calranex.UnityConnectionServer
 				while (!task.Wait(20))
 				{
 					Application.DoEvents();
-					if (IsCancelRequested())
+					if (FrmSplashScreen.Default.CancelRequested)
 					{
 						try
 						{
@@ -373,18 +371,6 @@ namespace Calranex.UnityConnectionServer
 			catch (Exception ex)
 			{
 				Logger.Log("(warning) showing the splash screen for a background fetch on AdoNetDatabaseFunctions:" + ex.Message);
-			}
-		}
-
-		private static bool IsCancelRequested()
-		{
-			try
-			{
-				return FrmSplashScreen.Default.CancelRequested;
-			}
-			catch (Exception)
-			{
-				return false;
 			}
 		}
 
