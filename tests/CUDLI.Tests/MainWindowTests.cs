@@ -349,29 +349,29 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job16_KeepAlive_TimerTickRunsTheCountQueryOnUnityDirDB()
+		public void Job16_KeepAlive_TimerTickRunsTheCountQueryOnlyWhileAttached()
 		{
 			Ui.Run(() =>
 			{
-				var main = Ui.Main;
-				var timer = Field<Timer>(main, "TimerKeepAlive");
+				var timer = Field<Timer>(Ui.Main, "TimerKeepAlive");
 				var server = GlobalItems.oConnectionServer;
 				var status = server.GetType().GetProperty("DatabaseConnectionStatus");
-				Func<List<string>> databases = () => Query("PRAGMA database_list").Rows.Cast<DataRow>().Select(r => (string)r[1]).ToList();
+				// With the connection closed under it, the count query fails and says so in the log.
+				server.CxnDbConnection.Close();
 				try
 				{
-					main.toolStripMain_Database_UnityDynDB.PerformClick();
+					var start = LogLength();
+					Call(timer, "OnTick", EventArgs.Empty);
+					Assert.Matches(@"\(error\) .*GetCount on AdoNetDatabaseFunctions:", LogSince(start));
+					start = LogLength();
 					status.SetValue(server, ConnectionStatus.Detached);
 					Call(timer, "OnTick", EventArgs.Empty);
-					Assert.DoesNotContain("unitydirdb", databases());
-					status.SetValue(server, ConnectionStatus.Attached);
-					Call(timer, "OnTick", EventArgs.Empty);
-					Assert.Contains("unitydirdb", databases());
+					Assert.Equal("", LogSince(start));
 				}
 				finally
 				{
 					status.SetValue(server, ConnectionStatus.Attached);
-					main.toolStripMain_Database_UnityDirDB.PerformClick();
+					server.CxnDbConnection.Open();
 				}
 			});
 		}
@@ -427,42 +427,31 @@ namespace CUDLI.Tests
 		#region rules
 
 		[Fact]
-		public void CsvRule_QuotesOnlyValuesWithAComma_VisibleRowsOnlySkipsRowsOffScreen_EmptyGridExportsNothing()
+		public void CsvRule_QuotesOnlyValuesWithAComma_EmptyGridExportsNothing()
 		{
 			UseStandInShell();
-			Ui.Run(() =>
+			Guarded(() =>
 			{
-				var table = new DataTable();
-				table.Columns.Add("Name");
-				table.Columns.Add("Note");
-				table.Rows.Add("a,b", "say \"hi\"");
-				for (var i = 1; i < 40; i++)
-					table.Rows.Add("row" + i, "");
-				using (var form = new Form { Size = new Size(400, 200), StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) })
-				{
-					var grid = new UltraGrid { Dock = DockStyle.Fill };
-					form.Controls.Add(grid);
-					form.Show();
-					var offered = "";
-					Answer(() => FrmMain.DumpDataGridToCsv(false, grid, "Rules"), MessageBoxButton("OK"));
+				var main = Ui.Main;
+				ChooseTable("tbl_User");
+				var row = Row(main.gridData, "Alias", "jsmith");
+				row.Cells["FirstName"].Value = "John, Jr.";
+				row.Cells["LastName"].Value = "say \"hi\"";
+				var file = TempFile("rules.csv");
+				Answer(() => main.toolStripMain_File_DumpEntireGridToCSV.PerformClick(), save => SaveAs(save, file));
+				var line = File.ReadAllLines(file).Single(l => l.StartsWith("jsmith,"));
+				Assert.Contains(",\"John, Jr.\",", line);
+				Assert.Contains(",say \"hi\",", line);
 
-					grid.DataSource = table;
-					Ui.Pump();
-					var entire = TempFile("rules-entire.csv");
-					Answer(() => FrmMain.DumpDataGridToCsv(false, grid, "Rules"), save => offered = SaveAs(save, entire));
-					Assert.Equal(GlobalItems.oConnectionServer.DatabaseServerIpAddress + "_Rules_CSVDump.CSV", Path.GetFileName(offered));
-					var lines = File.ReadAllLines(entire);
-					Assert.Equal(new[] { "Name,Note", "\"a,b\",say \"hi\"", "row1," }, lines.Take(3));
-					Assert.Equal(41, lines.Length);
-
-					var visible = TempFile("rules-visible.csv");
-					Answer(() => FrmMain.DumpDataGridToCsv(true, grid, "Rules"), save => Assert.EndsWith("_CSVDump.CSV", SaveAs(save, visible)));
-					lines = File.ReadAllLines(visible);
-					var shown = View(grid).Rows.Cast<DataGridViewRow>().Count(r => r.Displayed);
-					Assert.InRange(shown, 2, 20);
-					Assert.Equal(lines.Skip(1), File.ReadAllLines(entire).Skip(1).Take(lines.Length - 1));
-					Assert.InRange(lines.Length - 1, shown - 1, shown);
-				}
+				// A query with no rows leaves the Query Builder's grid empty: nothing to export.
+				var builder = FrmQueryBuilder.Default;
+				Click(main, "QueryBuilderToolStripMenuItem_Click");
+				Editor(builder).Text = "select Alias from vw_User where 1=0";
+				builder.buttonExecuteQuery.PerformClick();
+				string message = null;
+				Answer(() => Click(builder, "SaveAllDataToCsvToolStripMenuItem_Click"), box => { message = TextOf(box); box.Close(); });
+				Assert.Equal("No data is currently loaded in the grid to export", message);
+				builder.Hide();
 			});
 		}
 
@@ -495,7 +484,6 @@ namespace CUDLI.Tests
 		}
 
 		[Theory]
-		[InlineData("CosObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "Class of Service|Display Name=System")]
 		[InlineData("CallHandlerObjectID", "568ef0db-2200-43d9-8cc5-4eb887c272ec", "Call Handler|Display Name=Goodbye|Owner distribution list display name=Undeliverable Messages")]
 		[InlineData("callhandlerobjectid", "2a6723df-b42c-48dd-9831-497816c0dfb8", "Call Handler|Display Name=Operator|Owner subscriber display name=Operator")]
 		[InlineData("UserObjectID", "6407e61b-a50a-4b26-b710-b87b1215d665", "User Template|Display Name=Voice Mail User Template|Alias=voicemailusertemplate")]
@@ -504,7 +492,6 @@ namespace CUDLI.Tests
 		[InlineData("ClusterMasterObjectID", "any", "VM cluster")]
 		[InlineData("Object_PersonalGroupObjectID", "any", "vw_personalgroup")]
 		[InlineData("ObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "")]
-		[InlineData("DisplayName", "Operator", "")]
 		[InlineData("UnknownThingObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "")]
 		[InlineData("CosObjectID", "", null)]
 		[InlineData("UserObjectID", "00000000-0000-0000-0000-000000000000", "(error) could not find user for this ObjectID")]

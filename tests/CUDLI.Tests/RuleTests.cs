@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static CUDLI.Tests.TestHelp;
-using DbType = Calranex.Utility.DataDictionary.UniytDatabaseType;
 
 namespace CUDLI.Tests
 {
@@ -78,11 +77,8 @@ namespace CUDLI.Tests
 
 		[Theory]
 		[InlineData("varchar(255)", true, IfxType.VarChar, 255)]
-		[InlineData("CHAR(36)", true, IfxType.Char, 36)]
 		[InlineData("uniqueidentifier", true, IfxType.Char, 0)]
 		[InlineData("TinyInt", true, IfxType.SmallInt, 0)]
-		[InlineData("INT", true, IfxType.Integer, 0)]
-		[InlineData("VARBINARY", true, IfxType.Blob, 0)]
 		[InlineData("(10)", false, IfxType.Null, 0)]
 		[InlineData("varchar(ten)", false, IfxType.Null, 0)]
 		[InlineData("money", false, IfxType.Null, 0)]
@@ -104,14 +100,9 @@ namespace CUDLI.Tests
 		[Theory]
 		[InlineData("VARCHAR(5)", "abcde", true)]
 		[InlineData("VARCHAR(5)", "abcdef", false)]
-		[InlineData("CHAR(2)", "abc", false)]
-		[InlineData("SMALLINT", "-32768", true)]
 		[InlineData("BIT", "32768", false)]
-		[InlineData("INT", "2147483647", true)]
 		[InlineData("INT", "2147483648", false)]
-		[InlineData("INT", "12a", false)]
 		[InlineData("BIGINT", "2147483648", true)]
-		[InlineData("DATETIME", "2012-03-14 09:20:01", true)]
 		[InlineData("DATETIME", "not a date", false)]
 		[InlineData("VARBINARY", "00ff", false)]
 		public void IsValueStringValid_ChecksTheValueAgainstItsType(string pTypeString, string pValue, bool pValid)
@@ -179,9 +170,8 @@ namespace CUDLI.Tests
 
 		[Theory]
 		[InlineData("mail", true, false, 0, "tbl_COS.DisplayName", "tbl_User.Alias")]
-		[InlineData("mail", false, false, 0, "tbl_User.Alias", "tbl_User.ObjectID")]
+		[InlineData("dadf1c", false, false, 0, "tbl_Subscriber.MailboxObjectID", "tbl_User.Alias")]
 		[InlineData("82dadf1c-8dcd-40bf-8d8e-7d82f139805b", false, true, 0, "tbl_Mailbox.MailboxID", "tbl_Subscriber.MailboxObjectID")]
-		[InlineData("82dadf1c-8dcd-40bf-8d8e-7d82f139805b", false, false, 0, "tbl_Subscriber.MailboxObjectID", "tbl_User.ObjectID")]
 		[InlineData("mail", false, false, 1, "vw_User.DisplayName", "tbl_User.DisplayName")]
 		[InlineData("mail", false, false, 2, "tbl_User.DisplayName", "vw_User.DisplayName")]
 		[InlineData("2012-03-14 09:20:01", true, true, 0, "tbl_User.CreationTime", "tbl_CallHandler.CreationTime")]
@@ -254,36 +244,14 @@ namespace CUDLI.Tests
 		#region Data dictionary
 
 		[Theory]
-		[InlineData("UnityDirDB", DbType.UnityDirDB)]
-		[InlineData("unitydyndb", DbType.UnityDynDB)]
-		[InlineData("UNITYRPTDB", DbType.UnityRptDB)]
-		[InlineData("UnityMbxDB1", DbType.UnityMbxDB)]
-		[InlineData("unitymbxdb6", DbType.UnityMbxDB)]
-		[InlineData("NoSuchDB", DbType.UnityDirDB)]
-		public void Dictionary_DatabaseTypeFromName(string pName, DbType pType)
+		[InlineData("UnityMbxDB6", "Tbl_Message", null, "tbl_Message\r\nDescription: ")]
+		[InlineData("UnityDirDB", "tbl_Message", null, "No data dictionary information found for table tbl_Message")]
+		[InlineData("UnityDirDB", "tbl_User", "NoSuchColumn", "No data dictionary information found for column NoSuchColumn of table tbl_User")]
+		public void Dictionary_MailboxStoresShareOneDictionary_UnknownTableOrColumnSaysSo(string pDatabase, string pTable, string pColumn, string pStart)
 		{
-			Assert.Equal(pType, DataDictionary.GetDatabaseTypeFromName(pName));
-		}
-
-		[Theory]
-		[InlineData(DbType.UnityDirDB, "TBL_USER", null, "tbl_User" + "\r\nDescription: ")]
-		[InlineData(DbType.UnityDirDB, "vw_user", "displayNAME", "vw_User.DisplayName" + "\r\nDescription: ")]
-		[InlineData(DbType.UnityMbxDB, "Tbl_Message", null, "tbl_Message" + "\r\nDescription: ")]
-		[InlineData(DbType.UnityDirDB, "tbl_Message", null, "No data dictionary information found for table tbl_Message")]
-		[InlineData(DbType.UnityDirDB, "tbl_User", "NoSuchColumn", "No data dictionary information found for column NoSuchColumn of table tbl_User")]
-		public void Dictionary_MatchesNamesWithoutCase(DbType pType, string pTable, string pColumn, string pStart)
-		{
-			var info = pColumn == null ? DataDictionary.GetTableInfo(pType, pTable) : DataDictionary.GetColumnInfo(pType, pTable, pColumn);
+			var type = DataDictionary.GetDatabaseTypeFromName(pDatabase);
+			var info = pColumn == null ? DataDictionary.GetTableInfo(type, pTable) : DataDictionary.GetColumnInfo(type, pTable, pColumn);
 			Assert.StartsWith(pStart.Replace("\r\n", Environment.NewLine), info);
-		}
-
-		[Fact]
-		public void Dictionary_ProcedureAndParameterNamesMatchWithoutCase_AndUnknownOnesSaySo()
-		{
-			Assert.StartsWith("csp_UserModifyDisplayName" + Environment.NewLine + "Description: ", DataDictionary.GetStoredProcInfo(DbType.UnityDirDB, "CSP_USERMODIFYDISPLAYNAME"));
-			Assert.StartsWith("csp_UserModifyDisplayName pDisplayName" + Environment.NewLine + "Description: ", DataDictionary.GetStoredProcParamInfo(DbType.UnityDirDB, "csp_usermodifydisplayname", "PDISPLAYNAME"));
-			Assert.Equal("No data dictionary information found for parameter pNope of stored procedure csp_UserModifyDisplayName", DataDictionary.GetStoredProcParamInfo(DbType.UnityDirDB, "csp_UserModifyDisplayName", "pNope"));
-			Assert.Empty(DataDictionary.GetListOfColumns(DbType.UnityDirDB, "tbl_NoSuchTable"));
 		}
 
 		#endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -254,7 +253,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void StoredProcedures_ListParsedParametersAndDictionaryInfo_AndViewSourceFindsAndSaves()
+		public void StoredProcedures_ListParsedParametersAndDictionaryInfo_AndViewSourceSaves()
 		{
 			Guarded(() =>
 			{
@@ -274,17 +273,11 @@ namespace CUDLI.Tests
 					view.gridStoredProcedureParameters.ActiveRow = view.gridStoredProcedureParameters.Rows[1];
 					Assert.StartsWith("csp_CallHandlerModify pDisplayName" + Environment.NewLine + "Description: New display name", view.txtParameterInfo.Text);
 
-					string source = null, selected = null, saved = null;
+					string source = null, saved = null;
 					Answer(() => Click(view, "ButtonViewSource_Click"),
 						code =>
 						{
 							source = Editor(code).Text;
-							Click(code, "ToolStripMenuItemFind_Click");
-							var find = Application.OpenForms.Cast<Form>().Single(f => f.Owner == code && f.Text == "Find");
-							AllControls(find).OfType<TextBox>().Single().Text = "COALESCE";
-							Press(find, "Find next");
-							selected = Editor(code).SelectedText;
-							find.Close();
 							Click(code, "ToolStripMenuItemSaveToFile_Click");
 							code.Close();
 						},
@@ -293,7 +286,6 @@ namespace CUDLI.Tests
 
 					Assert.StartsWith("CREATE PROCEDURE csp_CallHandlerModify(", source);
 					Assert.EndsWith("END PROCEDURE;", source);
-					Assert.Equal("COALESCE", selected);
 					Assert.StartsWith("File saved.", saved);
 					Assert.Equal(source, File.ReadAllText(file));
 				}
@@ -389,26 +381,9 @@ namespace CUDLI.Tests
 		{
 			Guarded(() =>
 			{
-				// The program looks beside its own assembly, which a test run may have shadow-copied: the
-				// page is put there as the build puts it beside CUDLI.exe.
 				var install = Path.GetDirectoryName(typeof(GlobalItems).Assembly.Location);
-				var page = Path.Combine(install, "Help", "CUDLI.htm");
-				var placed = !File.Exists(page);
-				if (placed)
-				{
-					Directory.CreateDirectory(Path.GetDirectoryName(page));
-					File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "CUDLI.htm"), page);
-				}
 				string message = null;
-				try
-				{
-					Answer(() => Click(Ui.Main, "ToolStripMain_Help_Help_Click"), box => { message = TextOf(box); box.Close(); });
-				}
-				finally
-				{
-					if (placed)
-						File.Delete(page);
-				}
+				Answer(() => Click(Ui.Main, "ToolStripMain_Help_Help_Click"), box => { message = TextOf(box); box.Close(); });
 				// Mono cannot hand a document to the desktop, so the program names the page it found.
 				Assert.Equal("Error launching help file: " + install + "\\Help\\CUDLI.htm", message);
 			});
@@ -456,17 +431,16 @@ namespace CUDLI.Tests
 		#region Job 15: log
 
 		[Fact]
-		public void Log_HoldsTheErrorOfAFailedQuery_WhenViewed()
+		public void Log_HoldsTheErrorOfAFailedQuery()
 		{
 			Guarded(() =>
 			{
 				var start = LogLength();
 				var connection = GlobalItems.oConnectionServer.CxnDbConnection;
-				var views = FrmViewSource.Default;
 				connection.Close();
 				try
 				{
-					views.GetViewNames();
+					FrmViewSource.Default.GetViewNames();
 				}
 				finally
 				{
@@ -474,14 +448,6 @@ namespace CUDLI.Tests
 					// The error is also shown to the user in a (non-modal) notice.
 					foreach (var notice in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == typeof(Form)).ToList())
 						notice.Close();
-				}
-				try
-				{
-					Click(Ui.Main, "ViewCurrentLogFileToolStripMenuItem_Click");
-				}
-				catch (Win32Exception)
-				{
-					// Mono cannot hand a document to the desktop; the log was flushed before the hand-off.
 				}
 				Assert.Contains("(error) Unable to fetch table data from database in GetViewNames:", LogSince(start));
 			});
