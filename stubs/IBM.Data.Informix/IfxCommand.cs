@@ -14,7 +14,6 @@ namespace IBM.Data.Informix
 {
 	public class IfxCommand : DbCommand
 	{
-		private static readonly Regex _execute = new Regex(@"^\s*EXECUTE\s+(?:PROCEDURE|FUNCTION)\s+(\w+)\s*(?:\((.*)\))?\s*;?\s*$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 		private static readonly Regex _routineHead = new Regex(@"CREATE\s+(?:PROCEDURE|FUNCTION)\s+\w+\s*\(", RegexOptions.IgnoreCase);
 		private static readonly Regex _returns = new Regex(@"^\s*RETURN(?:S|ING)\b[^;]*;", RegexOptions.IgnoreCase);
 		private static readonly Regex _routineEnd = new Regex(@"\bEND\s+(?:PROCEDURE|FUNCTION)\b", RegexOptions.IgnoreCase | RegexOptions.RightToLeft);
@@ -107,8 +106,7 @@ namespace IBM.Data.Informix
 			{
 				for (var i = 0; i < pStatements.Count - 1; i++) pStatements[i].ExecuteNonQuery();
 				var last = pStatements[pStatements.Count - 1];
-				reader = new IfxDataReader(last.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), last, this,
-					(behavior & CommandBehavior.CloseConnection) != 0 ? _connection : null);
+				reader = new IfxDataReader(last.ExecuteReader(behavior), last, this);
 			}, true);
 			return reader;
 		}
@@ -131,11 +129,8 @@ namespace IBM.Data.Informix
 			_running = lite;
 			try
 			{
-				var execute = _execute.Match(CommandText);
 				if (CommandType == CommandType.StoredProcedure)
 					statements = Routine(lite, CommandText.Trim(), _parameters.Cast<IfxParameter>().Select(p => new KeyValuePair<string, object>(p.ParameterName, p.Value)).ToList());
-				else if (execute.Success)
-					statements = Routine(lite, execute.Groups[1].Value, Arguments(execute.Groups[2].Value));
 				else
 					statements.Add(Statement(lite));
 				pAction(statements);
@@ -153,8 +148,7 @@ namespace IBM.Data.Informix
 			}
 		}
 
-		// A text command: ? marks become positional parameters, bound from Parameters in order; with no
-		// ? marks the parameters are bound by name.
+		// A text command: ? marks become positional parameters, bound from Parameters in order.
 		private SQLiteCommand Statement(SQLiteConnection pLite)
 		{
 			var marks = 0;
@@ -163,34 +157,14 @@ namespace IBM.Data.Informix
 			for (var i = 0; i < _parameters.Count; i++)
 			{
 				var parameter = (IfxParameter)_parameters[i];
-				if (marks == 0 && parameter.ParameterName.Length == 0) continue;
-				var name = marks > 0 ? "@__q" + i : "@" + parameter.ParameterName.TrimStart('@', ':', '$');
-				statement.Parameters.AddWithValue(name, Coerce(parameter.Value, parameter.IfxType.ToString()));
+				statement.Parameters.AddWithValue("@__q" + i, Coerce(parameter.Value, parameter.IfxType.ToString()));
 			}
 			return statement;
 		}
 
-		// The arguments of EXECUTE PROCEDURE name(...): name=value or value, literals or ? marks.
-		private List<KeyValuePair<string, object>> Arguments(string pList)
-		{
-			var arguments = new List<KeyValuePair<string, object>>();
-			var literals = new List<string>();
-			var masked = IfxConnection.Mask(pList, literals);
-			var mark = 0;
-			if (masked.Trim().Length == 0) return arguments;
-			foreach (var piece in masked.Split(','))
-			{
-				var m = Regex.Match(piece, @"^\s*(?:(\w+)\s*=\s*)?(.*?)\s*$", RegexOptions.Singleline);
-				var text = IfxConnection.Unmask(m.Groups[2].Value, literals);
-				var value = text == "?" ? ((IfxParameter)_parameters[mark++]).Value : Literal(text);
-				arguments.Add(new KeyValuePair<string, object>(m.Groups[1].Value, value));
-			}
-			return arguments;
-		}
-
 		// The statements of a stored procedure or function, from its text in sysprocbody. Its parameters
-		// become @name in the body, bound from pArguments (by name, or in order when unnamed), else from
-		// their DEFAULT, else NULL. A function's RETURN expr runs as SELECT expr.
+		// become @name in the body, bound from pArguments by name, else from their DEFAULT, else NULL.
+		// A function's RETURN expr runs as SELECT expr.
 		private List<SQLiteCommand> Routine(SQLiteConnection pLite, string pName, List<KeyValuePair<string, object>> pArguments)
 		{
 			var text = new StringBuilder();
@@ -223,19 +197,17 @@ namespace IBM.Data.Informix
 			if (end.Success) body = body.Substring(0, end.Index);
 
 			var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-			var positional = pArguments.Where(a => string.IsNullOrEmpty(a.Key)).Select(a => a.Value).ToList();
 			foreach (var declaration in declarations)
 			{
 				var m = _declaration.Match(declaration);
 				if (!m.Success) continue;
 				var name = m.Groups[1].Value;
 				object value = m.Groups[3].Success ? Literal(m.Groups[3].Value) : DBNull.Value;
-				var given = pArguments.Where(a => a.Key != null && a.Key.TrimStart('@', ':', '$').Equals(name, StringComparison.OrdinalIgnoreCase)).ToList();
+				var given = pArguments.Where(a => a.Key.TrimStart('@', ':', '$').Equals(name, StringComparison.OrdinalIgnoreCase)).ToList();
 				if (given.Count > 0) value = given[0].Value;
-				else if (values.Count < positional.Count) value = positional[values.Count];
 				values[name] = Coerce(value, m.Groups[2].Value);
 			}
-			foreach (var argument in pArguments.Where(a => !string.IsNullOrEmpty(a.Key)))
+			foreach (var argument in pArguments)
 			{
 				if (!values.ContainsKey(argument.Key.TrimStart('@', ':', '$')))
 					throw new IfxException("Routine (" + pName + ") can not be resolved: it has no parameter " + argument.Key + ".");

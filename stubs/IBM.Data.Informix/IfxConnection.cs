@@ -16,7 +16,7 @@ namespace IBM.Data.Informix
 		private static readonly object _createLock = new object();
 		private static readonly Regex _literal = new Regex(@"'(?:[^']|'')*'|""(?:[^""]|"""")*""|--[^\n]*", RegexOptions.Compiled);
 		private static readonly Regex _masked = new Regex("\u0001(\\d+)\u0002", RegexOptions.Compiled);
-		private static readonly Regex _dbRef = new Regex(@"\b([A-Za-z_]\w*)(?:@\w+)?(::?)(?=[A-Za-z_])", RegexOptions.Compiled);
+		private static readonly Regex _dbRef = new Regex(@"\b([A-Za-z_]\w*)(::?)(?=[A-Za-z_])", RegexOptions.Compiled);
 		private static readonly Regex _first = new Regex(@"\bSELECT\s+FIRST\s+(\d+)\s+", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
 		// The catalog, read from SQLite's own schema each time it is queried (Informix type codes).
@@ -114,14 +114,9 @@ namespace IBM.Data.Informix
 			_database = databaseName;
 		}
 
-		public new IfxCommand CreateCommand()
-		{
-			return new IfxCommand("", this);
-		}
-
 		protected override DbCommand CreateDbCommand()
 		{
-			return CreateCommand();
+			return new IfxCommand("", this);
 		}
 
 		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)

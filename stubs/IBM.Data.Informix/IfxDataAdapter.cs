@@ -21,14 +21,12 @@ namespace IBM.Data.Informix
 		private readonly SQLiteDataReader _reader;
 		private readonly SQLiteCommand _statement;
 		private readonly IfxCommand _command;
-		private readonly IfxConnection _closeConnection;
 
-		internal IfxDataReader(SQLiteDataReader pReader, SQLiteCommand pStatement, IfxCommand pCommand, IfxConnection pCloseConnection)
+		internal IfxDataReader(SQLiteDataReader pReader, SQLiteCommand pStatement, IfxCommand pCommand)
 		{
 			_reader = pReader;
 			_statement = pStatement;
 			_command = pCommand;
-			_closeConnection = pCloseConnection;
 		}
 
 		public override bool Read() => Wrap(() => _reader.Read());
@@ -41,7 +39,6 @@ namespace IBM.Data.Informix
 			_reader.Close();
 			_statement.Dispose();
 			_command.Finished();
-			_closeConnection?.Close();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -71,26 +71,10 @@ namespace IBM.Data.Informix
 			set { _items[pIndex] = value; }
 		}
 
-		public new IfxParameter this[string pName]
-		{
-			get { return _items[IndexOf(pName)]; }
-			set { _items[IndexOf(pName)] = value; }
-		}
-
 		public IfxParameter Add(IfxParameter pParameter)
 		{
 			_items.Add(pParameter);
 			return pParameter;
-		}
-
-		public IfxParameter Add(string pName, IfxType pType)
-		{
-			return Add(new IfxParameter(pName, pType));
-		}
-
-		public IfxParameter AddWithValue(string pName, object pValue)
-		{
-			return Add(new IfxParameter { ParameterName = pName, Value = pValue });
 		}
 
 		public override int Add(object value)
