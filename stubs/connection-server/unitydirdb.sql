@@ -6,8 +6,8 @@ INSERT INTO tbl_Version VALUES ('8.6.2.20000.76', '2012-03-14 09:12:44');
 create view vw_Version as select Version, InstallTime FROM tbl_Version;
 
 CREATE TABLE tbl_Location (ObjectID CHAR(36) PRIMARY KEY, DisplayName VARCHAR(64), HostAddress VARCHAR(64), SmtpDomain VARCHAR(64), Description VARCHAR(128));
-INSERT INTO tbl_Location VALUES ('57454572-0f81-4040-8e0d-3e84c29b8b62', 'cuc-pub', '10.10.1.20', 'cuc-pub.example.local', 'Headquarters voice mail server');
-INSERT INTO tbl_Location VALUES ('86087fa4-d7d2-47d9-be7e-0faff5b18533', 'cuc-branch', '10.20.1.20', 'cuc-branch.example.local', 'Branch office server (networked)');
+INSERT INTO tbl_Location VALUES ('57454572-0f81-4040-8e0d-3e84c29b8b62', 'vm-main', '10.10.1.20', 'vm-main.example.local', 'Headquarters voice mail server');
+INSERT INTO tbl_Location VALUES ('86087fa4-d7d2-47d9-be7e-0faff5b18533', 'vm-branch', '10.20.1.20', 'vm-branch.example.local', 'Branch office server (networked)');
 create view vw_Location as select ObjectID, DisplayName, HostAddress, SmtpDomain, Description FROM tbl_Location;
 
 CREATE TABLE tbl_COS (ObjectID CHAR(36) PRIMARY KEY, DisplayName VARCHAR(64), MaxMsgLength INT, CanRecordName SMALLINT, MoveToDeletedFolder SMALLINT);
@@ -65,8 +65,8 @@ create view vw_CallHandler as select ObjectID, DisplayName, IsPrimary, LocationO
 create view vw_Handler as select ObjectID, DisplayName, 'Call Handler' AS HandlerType FROM tbl_CallHandler;
 
 CREATE TABLE tbl_MailboxStore (ObjectID CHAR(36) PRIMARY KEY, DisplayName VARCHAR(64), DatabaseName VARCHAR(32), Server VARCHAR(64), MaxSizeMB INT);
-INSERT INTO tbl_MailboxStore VALUES ('e53ee057-06b0-4ebe-a305-3eeac7c864d7', 'Unity Messaging Database - 1', 'UnityMbxDB1', 'cuc-pub', 15000);
-INSERT INTO tbl_MailboxStore VALUES ('2a70649c-10f6-4dd0-a705-0326b272b925', 'Unity Messaging Database - 2', 'UnityMbxDB2', 'cuc-pub', 15000);
+INSERT INTO tbl_MailboxStore VALUES ('e53ee057-06b0-4ebe-a305-3eeac7c864d7', 'Mailbox Store 1', 'UnityMbxDB1', 'vm-main', 15000);
+INSERT INTO tbl_MailboxStore VALUES ('2a70649c-10f6-4dd0-a705-0326b272b925', 'Mailbox Store 2', 'UnityMbxDB2', 'vm-main', 15000);
 create view vw_MailboxStore as select ObjectID, DisplayName, DatabaseName, Server, MaxSizeMB FROM tbl_MailboxStore;
 
 CREATE TABLE tbl_Mailbox (MailboxID CHAR(36) PRIMARY KEY, UserObjectId CHAR(36), DisplayName VARCHAR(64), DatabaseName VARCHAR(32), MaxSizeKB INT);

@@ -3,8 +3,8 @@
 
 CREATE TABLE tbl_AuditLog (AuditLogID INTEGER PRIMARY KEY, EventTime DATETIME, AuditAlias VARCHAR(255), AuditComponent VARCHAR(64), Action VARCHAR(32), Description VARCHAR(255));
 INSERT INTO tbl_AuditLog VALUES (1, '2012-03-14 09:20:01', 'installer', 'Setup', 'Create', 'User operator created');
-INSERT INTO tbl_AuditLog VALUES (2, '2012-04-02 14:03:27', 'administrator', 'CUCA', 'Create', 'User jsmith created');
-INSERT INTO tbl_AuditLog VALUES (3, '2012-04-02 14:05:10', 'administrator', 'CUCA', 'Create', 'User mgarcia created');
+INSERT INTO tbl_AuditLog VALUES (2, '2012-04-02 14:03:27', 'administrator', 'Admin', 'Create', 'User jsmith created');
+INSERT INTO tbl_AuditLog VALUES (3, '2012-04-02 14:05:10', 'administrator', 'Admin', 'Create', 'User mgarcia created');
 create view vw_AuditLog as select AuditLogID, EventTime, AuditAlias, AuditComponent, Action, Description FROM tbl_AuditLog;
 
 CREATE TABLE tbl_PortUsage (ReportDate DATETIME, PortID INT, CallCount INT, TotalSeconds INT);
