@@ -61,6 +61,9 @@ INSERT INTO tbl_CallHandler VALUES ('568ef0db-2200-43d9-8cc5-4eb887c272ec', 'Goo
 INSERT INTO tbl_CallHandler VALUES ('1209a172-9493-46a2-953f-73543223334f', 'John Smith', 1, '57454572-0f81-4040-8e0d-3e84c29b8b62', '5f4203c3-fdb1-440b-b746-fe798cc76dce', NULL, 'fa1939e6-b3af-438e-beaf-086e3c2e6db2', '2012-04-02 14:03:27');
 INSERT INTO tbl_CallHandler VALUES ('f2249c80-5371-4770-ab85-a983fc7d3fc5', 'Maria Garcia', 1, '57454572-0f81-4040-8e0d-3e84c29b8b62', '53fa4c8b-fdce-4c14-a0f6-d610dc444474', NULL, 'fa1939e6-b3af-438e-beaf-086e3c2e6db2', '2012-04-02 14:05:10');
 INSERT INTO tbl_CallHandler VALUES ('f4c45d54-f8ce-4f11-83cb-3de005daec97', 'Undeliverable Messages Mailbox', 1, '57454572-0f81-4040-8e0d-3e84c29b8b62', '80547885-0db2-4e7a-8b8e-0bf5fa4ed88d', NULL, 'e2ef390d-1804-4842-89e0-7d65f46b5bd1', '2012-03-14 09:20:02');
+-- Audio text handlers, numbered, so that tbl_CallHandler holds more than 100 rows (150).
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 144)
+INSERT INTO tbl_CallHandler SELECT printf('7e5a1c00-0000-4000-8000-%012d', i), printf('Audio Text %03d', i), 0, '57454572-0f81-4040-8e0d-3e84c29b8b62', NULL, 'e86db9ba-b6af-4c41-9f8a-c17988ef2633', 'e2ef390d-1804-4842-89e0-7d65f46b5bd1', datetime('2012-05-02 08:00:00', '+' || i || ' hours') FROM n;
 create view vw_CallHandler as select ObjectID, DisplayName, IsPrimary, LocationObjectID, Recipient_SubscriberObjectID, Recipient_DistributionListObjectID, AfterMessageCallActionObjectID, CreationTime FROM tbl_CallHandler;
 create view vw_Handler as select ObjectID, DisplayName, 'Call Handler' AS HandlerType FROM tbl_CallHandler;
 

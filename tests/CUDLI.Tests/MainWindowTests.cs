@@ -472,24 +472,20 @@ namespace CUDLI.Tests
 			Ui.Run(() =>
 			{
 				var main = Ui.Main;
-				Query("CREATE VIEW vw_ZLimitTest AS SELECT a.ObjectID AS A, b.Alias AS B, c.DisplayName AS C FROM tbl_User a, tbl_User b, tbl_User c");
 				try
 				{
 					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
-					main.toolStripMain_Database_UnityDirDB.PerformClick();
-					ChooseTable("vw_ZLimitTest");
+					ChooseTable("tbl_CallHandler");
 					Assert.Equal("Rows=100", main.statusRowCount.Text);
 					Assert.Equal(100, main.gridData.Rows.Count);
 					main.toolStripMain_Options_mnuShowAllData.PerformClick();
-					Assert.Equal("Rows=216", main.statusRowCount.Text);
+					Assert.Equal("Rows=150", main.statusRowCount.Text);
 					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
 					Assert.Equal("Rows=100", main.statusRowCount.Text);
 				}
 				finally
 				{
 					main.toolStripMain_Options_LimitDataTo100Rows.PerformClick();
-					Query("DROP VIEW vw_ZLimitTest");
-					main.toolStripMain_Database_UnityDirDB.PerformClick();
 				}
 			});
 		}
