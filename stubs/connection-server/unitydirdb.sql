@@ -6,8 +6,8 @@ INSERT INTO tbl_Version VALUES ('8.6.2.20000.76', '2012-03-14 09:12:44');
 create view vw_Version as select Version, InstallTime FROM tbl_Version;
 
 CREATE TABLE tbl_Location (ObjectID CHAR(36) PRIMARY KEY, DisplayName VARCHAR(64), HostAddress VARCHAR(64), SmtpDomain VARCHAR(64), Description VARCHAR(128));
-INSERT INTO tbl_Location VALUES ('57454572-0f81-4040-8e0d-3e84c29b8b62', 'cuc-pub', '10.10.1.20', 'cuc-pub.example.local', 'Headquarters voice mail server');
-INSERT INTO tbl_Location VALUES ('86087fa4-d7d2-47d9-be7e-0faff5b18533', 'cuc-branch', '10.20.1.20', 'cuc-branch.example.local', 'Branch office server (networked)');
+INSERT INTO tbl_Location VALUES ('57454572-0f81-4040-8e0d-3e84c29b8b62', 'vm-main', '10.10.1.20', 'vm-main.example.local', 'Headquarters voice mail server');
+INSERT INTO tbl_Location VALUES ('86087fa4-d7d2-47d9-be7e-0faff5b18533', 'vm-branch', '10.20.1.20', 'vm-branch.example.local', 'Branch office server (networked)');
 create view vw_Location as select ObjectID, DisplayName, HostAddress, SmtpDomain, Description FROM tbl_Location;
 
 CREATE TABLE tbl_COS (ObjectID CHAR(36) PRIMARY KEY, DisplayName VARCHAR(64), MaxMsgLength INT, CanRecordName SMALLINT, MoveToDeletedFolder SMALLINT);
@@ -61,12 +61,15 @@ INSERT INTO tbl_CallHandler VALUES ('568ef0db-2200-43d9-8cc5-4eb887c272ec', 'Goo
 INSERT INTO tbl_CallHandler VALUES ('1209a172-9493-46a2-953f-73543223334f', 'John Smith', 1, '57454572-0f81-4040-8e0d-3e84c29b8b62', '5f4203c3-fdb1-440b-b746-fe798cc76dce', NULL, 'fa1939e6-b3af-438e-beaf-086e3c2e6db2', '2012-04-02 14:03:27');
 INSERT INTO tbl_CallHandler VALUES ('f2249c80-5371-4770-ab85-a983fc7d3fc5', 'Maria Garcia', 1, '57454572-0f81-4040-8e0d-3e84c29b8b62', '53fa4c8b-fdce-4c14-a0f6-d610dc444474', NULL, 'fa1939e6-b3af-438e-beaf-086e3c2e6db2', '2012-04-02 14:05:10');
 INSERT INTO tbl_CallHandler VALUES ('f4c45d54-f8ce-4f11-83cb-3de005daec97', 'Undeliverable Messages Mailbox', 1, '57454572-0f81-4040-8e0d-3e84c29b8b62', '80547885-0db2-4e7a-8b8e-0bf5fa4ed88d', NULL, 'e2ef390d-1804-4842-89e0-7d65f46b5bd1', '2012-03-14 09:20:02');
+-- Audio text handlers, numbered, so that tbl_CallHandler holds more than 100 rows (150).
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 144)
+INSERT INTO tbl_CallHandler SELECT printf('7e5a1c00-0000-4000-8000-%012d', i), printf('Audio Text %03d', i), 0, '57454572-0f81-4040-8e0d-3e84c29b8b62', NULL, 'e86db9ba-b6af-4c41-9f8a-c17988ef2633', 'e2ef390d-1804-4842-89e0-7d65f46b5bd1', datetime('2012-05-02 08:00:00', '+' || i || ' hours') FROM n;
 create view vw_CallHandler as select ObjectID, DisplayName, IsPrimary, LocationObjectID, Recipient_SubscriberObjectID, Recipient_DistributionListObjectID, AfterMessageCallActionObjectID, CreationTime FROM tbl_CallHandler;
 create view vw_Handler as select ObjectID, DisplayName, 'Call Handler' AS HandlerType FROM tbl_CallHandler;
 
 CREATE TABLE tbl_MailboxStore (ObjectID CHAR(36) PRIMARY KEY, DisplayName VARCHAR(64), DatabaseName VARCHAR(32), Server VARCHAR(64), MaxSizeMB INT);
-INSERT INTO tbl_MailboxStore VALUES ('e53ee057-06b0-4ebe-a305-3eeac7c864d7', 'Unity Messaging Database - 1', 'UnityMbxDB1', 'cuc-pub', 15000);
-INSERT INTO tbl_MailboxStore VALUES ('2a70649c-10f6-4dd0-a705-0326b272b925', 'Unity Messaging Database - 2', 'UnityMbxDB2', 'cuc-pub', 15000);
+INSERT INTO tbl_MailboxStore VALUES ('e53ee057-06b0-4ebe-a305-3eeac7c864d7', 'Mailbox Store 1', 'UnityMbxDB1', 'vm-main', 15000);
+INSERT INTO tbl_MailboxStore VALUES ('2a70649c-10f6-4dd0-a705-0326b272b925', 'Mailbox Store 2', 'UnityMbxDB2', 'vm-main', 15000);
 create view vw_MailboxStore as select ObjectID, DisplayName, DatabaseName, Server, MaxSizeMB FROM tbl_MailboxStore;
 
 CREATE TABLE tbl_Mailbox (MailboxID CHAR(36) PRIMARY KEY, UserObjectId CHAR(36), DisplayName VARCHAR(64), DatabaseName VARCHAR(32), MaxSizeKB INT);
