@@ -152,6 +152,9 @@ namespace CUDLI.Tests
 					Assert.Equal("DB=UnityMbxDB2", main.statusDBName.Text);
 					Assert.Equal("UnityMbxDB2", GlobalItems.oConnectionServer.CurrentDatabaseName);
 					Assert.Equal(new[] { "tbl_Message", "vw_Message" }, Values(main.gridTables, "tabname"));
+					Assert.Contains("Subject", Values(main.gridColumns, "colname"));
+					main.gridColumns.ActiveRow = Row(main.gridColumns, "colname", "Duration");
+					Assert.StartsWith("tbl_Message.Duration", main.txtColumnInfo.Text);
 					ChooseTable("tbl_Message");
 					Assert.Contains("Undeliverable: Message from John Smith", Values(main.gridData, "Subject"));
 					Assert.Contains("Voice messages held in this mailbox store.", main.txtTableInfo.Text);

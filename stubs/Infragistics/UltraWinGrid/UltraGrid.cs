@@ -114,32 +114,20 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (value == _activeRow)
 					return;
-				if (value != null && value.Index >= 0 && value.ViewRow.Visible)
-				{
-					_setting = true;
-					try
-					{
-						// The current column stays if it is on screen, else the first column fully on screen is
-						// taken, so the grid does not scroll sideways.
-						var columns = View.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-						int ShownWidth(DataGridViewColumn c) => View.GetColumnDisplayRectangle(c.Index, true).Width;
-						var column = View.CurrentCell != null && ShownWidth(View.CurrentCell.OwningColumn) > 0 ? View.CurrentCell.OwningColumn
-							: columns.FirstOrDefault(c => ShownWidth(c) >= c.Width) ?? columns.FirstOrDefault(c => ShownWidth(c) > 0) ?? columns.FirstOrDefault();
-						if (column != null)
-							View.CurrentCell = value.ViewRow.Cells[column.Index];
-						value.Selected = true;
-					}
-					finally
-					{
-						_setting = false;
-					}
-				}
+				MakeCurrent(value);
 				Activate(value);
 			}
 		}
 
+		/// <summary>
+		/// Shows the data source anew. Like the real grid, which follows the bound list's current position,
+		/// a newly bound table with rows gets its first row active (AfterRowActivate); binding the same
+		/// table again keeps its active row without raising the event.
+		/// </summary>
 		public void DataBind()
 		{
+			_toolTip.Hide(View);
+			var wasActive = _activeRow?.DataRow;
 			if (_table != null)
 				HookTable(_table, false);
 			_table = _dataSource is DataSet dataSet ? (dataSet.Tables.Count > 0 ? dataSet.Tables[0] : null)
@@ -149,6 +137,14 @@ namespace Infragistics.Win.UltraWinGrid
 			Build();
 			if (_table != null)
 				InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+			var kept = Rows.FirstOrDefault(r => r.DataRow == wasActive);
+			if (kept != null)
+			{
+				_activeRow = kept;
+				MakeCurrent(kept);
+			}
+			else if (Rows.Count > 0)
+				ActiveRow = Rows[0];
 		}
 
 		/// <summary>AboveCell / BelowCell make the previous / next shown row active.</summary>
@@ -200,6 +196,33 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
 		internal void RaiseMouseDown(MouseEventArgs e) => OnMouseDown(e);
 
+		/// <summary>Makes a shown row the current and selected one.</summary>
+		private void MakeCurrent(UltraGridRow pRow)
+		{
+			if (pRow == null || pRow.Index < 0 || !pRow.ViewRow.Visible)
+				return;
+			_setting = true;
+			try
+			{
+				// The current column stays if it is on screen, else the first column fully on screen is
+				// taken, so the grid does not scroll sideways.
+				var columns = View.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+				int ShownWidth(DataGridViewColumn c) => View.GetColumnDisplayRectangle(c.Index, true).Width;
+				var column = View.CurrentCell != null && ShownWidth(View.CurrentCell.OwningColumn) > 0 ? View.CurrentCell.OwningColumn
+					: columns.FirstOrDefault(c => ShownWidth(c) >= c.Width) ?? columns.FirstOrDefault(c => ShownWidth(c) > 0) ?? columns.FirstOrDefault();
+				if (column != null)
+				{
+					View.CurrentCell = pRow.ViewRow.Cells[column.Index];
+					View.KeepShownRowsInView();
+				}
+				pRow.Selected = true;
+			}
+			finally
+			{
+				_setting = false;
+			}
+		}
+
 		private void Activate(UltraGridRow pRow)
 		{
 			if (pRow == _activeRow)
@@ -225,8 +248,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		/// <summary>
-		/// A current-cell change made by the user (mouse, keys) or by ActiveRow activates the row; changes
-		/// the DataGridView makes by itself (Mono sets a current cell when its handle is created) do not.
+		/// A current-cell change made by the user (mouse, keys), by ActiveRow or by binding (DataBind) activates
+		/// the row; changes the DataGridView makes by itself (Mono sets a current cell when its handle is
+		/// created) do not.
 		/// </summary>
 		private void View_CurrentCellChanged(object sender, EventArgs e)
 		{
@@ -506,6 +530,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void ApplyFilter(UltraGridColumn pChangedColumn)
 		{
 			var filtered = DisplayLayout.Bands[0].Columns.Where(c => c.FilterValue.Length > 0).ToList();
+			var changed = false;
 			Quietly(() =>
 			{
 				foreach (var row in Rows)
@@ -516,8 +541,11 @@ namespace Infragistics.Win.UltraWinGrid
 					if (!show && View.CurrentCell?.OwningRow == row.ViewRow)
 						View.CurrentCell = null;
 					row.ViewRow.Visible = show;
+					changed = true;
 				}
 			});
+			if (changed)
+				View.KeepShownRowsInView(true);
 			if (pChangedColumn != null)
 				AfterRowFilterChanged?.Invoke(this, new AfterRowFilterChangedEventArgs(pChangedColumn));
 		}
@@ -601,6 +629,40 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
+		/// <summary>
+		/// With rows hidden (filter), Mono's grid counts them when it scrolls the current row into view and
+		/// can leave the shown rows scrolled out of sight. Scrolls again counting shown rows only: the current
+		/// row in view, no room left empty below the last row. pVisibilityChanged: also when no row is hidden.
+		/// </summary>
+		internal void KeepShownRowsInView(bool pVisibilityChanged = false)
+		{
+			var firstIndex = typeof(DataGridView).GetField("first_row_index", BindingFlags.NonPublic | BindingFlags.Instance);
+			var monoScroll = typeof(DataGridView).GetMethod("OnVScrollBarScroll", BindingFlags.NonPublic | BindingFlags.Instance);
+			var shown = Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToList();
+			if (firstIndex == null || monoScroll == null || (shown.Count == Rows.Count && !pVisibilityChanged))
+				return;
+			typeof(DataGridView).GetMethod("RefreshScrollBars", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(this, null);
+			var above = new int[shown.Count + 1];
+			for (var i = 0; i < shown.Count; i++)
+				above[i + 1] = above[i] + shown[i].Height;
+			var room = ClientSize.Height - (ColumnHeadersVisible ? ColumnHeadersHeight : 0) - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0);
+			var onScreen = shown.FindIndex(r => r.Index >= (int)firstIndex.GetValue(this));
+			var first = onScreen < 0 ? shown.Count : onScreen;
+			var current = CurrentCell == null ? -1 : shown.IndexOf(CurrentCell.OwningRow);
+			if (current >= 0 && current < first)
+				first = current;
+			while (first < current && above[current + 1] - above[first] > room)
+				first++;
+			while (first > 0 && above[shown.Count] - above[first - 1] <= room)
+				first--;
+			if (first == onScreen && above[first] == VerticalScrollingOffset)
+				return;
+			var bar = VerticalScrollBar;
+			if (bar.Visible)
+				bar.Value = Math.Max(bar.Minimum, Math.Min(above[first], bar.Maximum - bar.LargeChange + 1));
+			monoScroll.Invoke(this, new object[] { bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, above[first]) });
+		}
+
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			var args = new KeyEventArgs(keyData);
@@ -616,6 +678,7 @@ namespace Infragistics.Win.UltraWinGrid
 			finally
 			{
 				UserInput = was;
+				KeepShownRowsInView();
 			}
 		}
 
@@ -663,6 +726,7 @@ namespace Infragistics.Win.UltraWinGrid
 			finally
 			{
 				UserInput = was;
+				KeepShownRowsInView();
 			}
 		}
 	}
