@@ -11,8 +11,6 @@ namespace Infragistics.Win.Misc
 	{
 		ToolStripDropDown _dropDown;
 
-		public UltraPopupControlContainer() { }
-
 		public UltraPopupControlContainer(IContainer pContainer) { pContainer?.Add(this); }
 
 		public Control PopupControl { get; set; }

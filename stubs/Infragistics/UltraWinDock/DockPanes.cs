@@ -12,7 +12,7 @@ namespace Infragistics.Win.UltraWinDock
 {
 	public enum DockedLocation { DockedLeft, DockedRight, DockedTop, DockedBottom, Floating }
 
-	public enum DockedSide { Top, Bottom, Left, Right }
+	public enum DockedSide { Top, Bottom, Left }
 
 	public enum ChildPaneStyle { VerticalSplit, HorizontalSplit }
 
@@ -24,26 +24,11 @@ namespace Infragistics.Win.UltraWinDock
 
 	public enum DragWindowStyle { DockableWindowWithoutTab }
 
-	public enum PaneButton { Close }
+	public class PaneEventArgs : EventArgs { }
 
-	public class PaneEventArgs : EventArgs
-	{
-		public PaneEventArgs(DockablePaneBase pPane) { Pane = pPane; }
-		public DockablePaneBase Pane { get; }
-	}
+	public class PanesEventArgs : EventArgs { }
 
-	public class PanesEventArgs : EventArgs
-	{
-		public PanesEventArgs(DockablePaneBase[] pPanes) { Panes = pPanes; }
-		public DockablePaneBase[] Panes { get; }
-	}
-
-	public class CancelablePaneButtonEventArgs : CancelEventArgs
-	{
-		public CancelablePaneButtonEventArgs(DockablePaneBase pPane, PaneButton pButton) { Pane = pPane; Button = pButton; }
-		public DockablePaneBase Pane { get; }
-		public PaneButton Button { get; }
-	}
+	public class CancelablePaneButtonEventArgs : CancelEventArgs { }
 
 	public delegate void PaneEventHandler(object sender, PaneEventArgs e);
 
@@ -89,17 +74,16 @@ namespace Infragistics.Win.UltraWinDock
 		internal DockableWindow Window;
 		internal int Extent;   // width (side-by-side panes) or height (stacked panes) in its area
 
-		public void Show() { Closed = false; Manager?.PaneChanged(this); }
+		public void Show() { Closed = false; Manager?.PaneChanged(); }
 
-		public void Close() { Closed = true; Manager?.PaneChanged(this); }
+		public void Close() { Closed = true; Manager?.PaneChanged(); }
 
 		public void Dock(DockedSide pSide)
 		{
-			var loc = pSide == DockedSide.Top ? DockedLocation.DockedTop : pSide == DockedSide.Bottom ? DockedLocation.DockedBottom
-				: pSide == DockedSide.Left ? DockedLocation.DockedLeft : DockedLocation.DockedRight;
+			var loc = pSide == DockedSide.Top ? DockedLocation.DockedTop : pSide == DockedSide.Bottom ? DockedLocation.DockedBottom : DockedLocation.DockedLeft;
 			if (Manager == null || (Area.DockedLocation == loc && !Area.Fill)) return;
 			Manager.MoveTo(this, loc);
-			Manager.PaneChanged(this);
+			Manager.PaneChanged();
 		}
 	}
 

@@ -16,8 +16,6 @@ namespace Infragistics.Win.UltraWinDock
 		const int SplitterSize = 5;
 		bool _initializing, _arranging;
 
-		public UltraDockManager() { }
-
 		public UltraDockManager(IContainer pContainer) { pContainer?.Add(this); }
 
 		public List<DockAreaPane> DockAreas { get; } = new List<DockAreaPane>();
@@ -128,15 +126,15 @@ namespace Infragistics.Win.UltraWinDock
 			pPane.Extent = area.ChildPaneStyle == ChildPaneStyle.HorizontalSplit ? pPane.Window.Width : pPane.Window.Height;
 		}
 
-		internal void PaneChanged(DockableControlPane pPane)
+		internal void PaneChanged()
 		{
 			Arrange();
-			AfterDockChange?.Invoke(this, new PaneEventArgs(pPane));
+			AfterDockChange?.Invoke(this, new PaneEventArgs());
 		}
 
 		internal void PaneButtonClicked(DockableControlPane pPane)
 		{
-			var args = new CancelablePaneButtonEventArgs(pPane, PaneButton.Close);
+			var args = new CancelablePaneButtonEventArgs();
 			BeforePaneButtonClick?.Invoke(this, args);
 			if (!args.Cancel) pPane.Close();
 		}
@@ -147,7 +145,7 @@ namespace Infragistics.Win.UltraWinDock
 			if (pArea.Panel.Visible) pArea.Size = pArea.Panel.Size;
 			foreach (var pane in pArea.ControlPanes.Where(p => !p.Closed))
 				pane.Extent = pArea.ChildPaneStyle == ChildPaneStyle.HorizontalSplit ? pane.Window.Width : pane.Window.Height;
-			AfterSplitterDrag?.Invoke(this, new PanesEventArgs(pArea.Panes.ToArray()));
+			AfterSplitterDrag?.Invoke(this, new PanesEventArgs());
 		}
 
 		/// <summary>Lays every area and pane out on the host from the panes' state.</summary>

@@ -8,7 +8,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum AllowAddNew { Default, No, Yes }
 	public enum AllowColMoving { Default, NotAllowed, WithinBand, WithinGroup }
 	public enum AllowColSizing { Default, None, Free, Synchronized }
-	public enum AllowColSwapping { Default, NotAllowed, WithinBand }
+	public enum AllowColSwapping { Default, WithinBand }
 	public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
 	public enum CellClickAction { Default, CellSelect, EditAndSelectText }
 	public enum ColumnAutoSizeMode { Default, None, VisibleRows, AllRowsInBand }

@@ -27,11 +27,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
 		public UltraTabSharedControlsPage SharedControlsPage { get; set; }
 
-		public UltraTab SelectedTab
-		{
-			get => Tabs.FirstOrDefault(t => t.Page == _tabControl.SelectedTab);
-			set => _tabControl.SelectedTab = value?.Page;
-		}
+		UltraTab SelectedTab => Tabs.FirstOrDefault(t => t.Page == _tabControl.SelectedTab);
 
 		public new bool Focus() => _tabControl.Focus();
 

@@ -10,13 +10,13 @@ namespace Infragistics.Win
 
 	public enum GradientAlignment { Default, Element }
 
-	public enum UIElementBorderStyle { Default, None, Solid, Dotted }
+	public enum UIElementBorderStyle { Default, Solid, Dotted }
 
-	public enum TextTrimming { Default, None, EllipsisCharacter }
+	public enum TextTrimming { Default, EllipsisCharacter }
 
-	public enum HeaderStyle { Default, Standard, XPThemed, WindowsXPCommand }
+	public enum HeaderStyle { Default, XPThemed, WindowsXPCommand }
 
-	public enum AutoCompleteMode { Default, None, Suggest, Append }
+	public enum AutoCompleteMode { Default, Suggest, Append }
 
 	/// <summary>Colours and text settings the designers give an element; the controls read the colours.</summary>
 	public class Appearance
