@@ -11,7 +11,8 @@ namespace Calranex.Utility
     /// Descriptions of the tables, views, columns and stored procedures of each database, read from the
     /// files DataDictionary\UnityDirDB.xml, UnityDynDB.xml, UnityRptDB.xml and UnityMbxDB.xml in the
     /// program folder. The mailbox store databases UnityMbxDB1..6 share the one UnityMbxDB dictionary.
-    /// Names are matched without regard to case.
+    /// Names are matched without regard to case. A view vw_X listed without columns of its own has the
+    /// columns of its table tbl_X.
     /// </summary>
     public static class DataDictionary
     {
@@ -42,7 +43,7 @@ namespace Calranex.Utility
                 }
                 catch (Exception ex)
                 {
-                    Logger.Log("(error) loading data dictionary file " + fileName + ": " + ex.Message);
+                    Logger.Log("(error) loading data dictionary file " + fileName + " in initDictionaries on DataDictionary:" + ex.Message);
                 }
             }
             _dictionaries = dictionaries;
@@ -63,7 +64,7 @@ namespace Calranex.Utility
         public static string GetColumnInfo(UniytDatabaseType pDbType, string pTableName, string pColumnName)
         {
             var table = FindTable(pDbType, pTableName);
-            var column = FindNamed(table, "column", pColumnName);
+            var column = FindNamed(ColumnsOf(pDbType, table), "column", pColumnName);
             if (column == null)
                 return "No data dictionary information found for column " + pColumnName + " of table " + pTableName;
 
@@ -119,7 +120,7 @@ namespace Calranex.Utility
         /// <summary>Names of the columns of the table or view; empty when the table is not in the dictionary.</summary>
         public static List<string> GetListOfColumns(UniytDatabaseType pDbType, string pTableName)
         {
-            return Names(FindTable(pDbType, pTableName), "column");
+            return Names(ColumnsOf(pDbType, FindTable(pDbType, pTableName)), "column");
         }
 
         /// <summary>Names of the stored procedures of the database; empty when it has no dictionary.</summary>
@@ -163,6 +164,15 @@ namespace Calranex.Utility
         private static XElement FindTable(UniytDatabaseType pDbType, string pTableName)
         {
             return FindNamed(Database(pDbType), "table", pTableName);
+        }
+
+        // The entry that holds the table's columns: a view's own, or its table's when it lists none.
+        private static XElement ColumnsOf(UniytDatabaseType pDbType, XElement pTable)
+        {
+            var name = pTable == null ? "" : Attr(pTable, "name");
+            if (name.StartsWith("vw_", StringComparison.OrdinalIgnoreCase) && !pTable.Elements("column").Any())
+                return FindTable(pDbType, "tbl_" + name.Substring(3));
+            return pTable;
         }
 
         private static XElement FindNamed(XElement pParent, string pElementName, string pName)
