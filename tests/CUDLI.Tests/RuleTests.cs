@@ -172,7 +172,7 @@ namespace CUDLI.Tests
 				Field<CheckBox>(search, "checkSkipObjectId").Checked = pSkipObjectId;
 				Field<ComboBox>(search, "comboSearchIn").SelectedIndex = pSearchIn;
 				search.SearchString = pText;
-				Assert.True(search.RunSearch());
+				Answer(() => Assert.Equal(DialogResult.OK, search.ShowDialog()), dialog => Field<Button>(dialog, "buttonSearch").PerformClick());
 				return search.ResultsTable;
 			}
 		}
@@ -203,13 +203,14 @@ namespace CUDLI.Tests
 			Guarded(() => ShowingAllData(() =>
 			{
 				var main = Ui.Main;
-				var results = Search("57454572-0f81-4040-8e0d-3e84c29b8b62", false, false, 0).Rows.Cast<DataRow>().ToList();
+				var searched = "57454572-0f81-4040-8e0d-3e84c29b8b62";
+				var results = Search(searched, false, false, 0).Rows.Cast<DataRow>().ToList();
 				Assert.Contains(results, r => (int)r["Row"] > 3);
 				foreach (var inTable in results.GroupBy(r => (string)r["table"]))
 				{
 					main.gridTables.ActiveRow = Row(main.gridTables, "tabname", inTable.Key);
 					foreach (var result in inTable)
-						Assert.Equal(result["value"], Text(main.gridData.Rows[(int)result["Row"] - 1], (string)result["column"]));
+						Assert.Equal(searched, Text(main.gridData.Rows[(int)result["Row"] - 1], (string)result["column"]));
 				}
 			}));
 		}
@@ -243,7 +244,13 @@ namespace CUDLI.Tests
 				}
 				finally
 				{
-					FrmManageFavorites.DeleteFavorite(name);
+					Answer(() => Click(builder, "ToolStripMenuFavoritesManage_Click"), manage =>
+					{
+						foreach (ListViewItem item in ((FrmManageFavorites)manage).listFavorites.Items)
+							item.Checked = item.Text == name;
+						Press(manage, "Delete Checked");
+						Press(manage, "Close");
+					});
 					builder.Hide();
 				}
 			});

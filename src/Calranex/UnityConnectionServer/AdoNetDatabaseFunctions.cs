@@ -93,7 +93,7 @@ namespace Calranex.UnityConnectionServer
 		public bool FillDataSetSortedColumnNamesBackground(string pTableName, string pTableId, out DataSet pDataSet)
 		{
 			var ds = new DataSet();
-			var result = Execute("FillDataSetSortedColumnNamesBackground for table " + pTableName, true, false, true, newCommand => FillSortedColumnNames(newCommand, pTableName, pTableId, false, ds));
+			var result = Execute("FillDataSetSortedColumnNamesBackground", true, false, true, newCommand => FillSortedColumnNames(newCommand, pTableName, pTableId, false, ds));
 			pDataSet = result.Successful ? ds : null;
 			return result.Successful;
 		}
@@ -169,7 +169,7 @@ namespace Calranex.UnityConnectionServer
 		{
 			if (_procCommand == null)
 			{
-				Logger.Log("(error) AddCommandParam called with no command started on AdoNetDatabaseFunctions:" + pName);
+				Logger.Log("(error) adding a parameter with no command started in AddCommandParam on AdoNetDatabaseFunctions:" + pName);
 				return;
 			}
 			object value;
@@ -305,7 +305,7 @@ namespace Calranex.UnityConnectionServer
 				running?.Cancel();
 			}) : job();
 			if (!result.Successful && pLogError && result.ErrorDetails != BusyMessage)
-				Logger.Log("(error) " + pCaller + " on AdoNetDatabaseFunctions:" + result.ErrorDetails);
+				Logger.Log("(error) running a command in " + pCaller + " on AdoNetDatabaseFunctions:" + result.ErrorDetails);
 			return result;
 		}
 
@@ -370,7 +370,7 @@ namespace Calranex.UnityConnectionServer
 			}
 			catch (Exception ex)
 			{
-				Logger.Log("(warning) showing the splash screen for a background fetch on AdoNetDatabaseFunctions:" + ex.Message);
+				Logger.Log("(warning) showing the splash screen for a background fetch in ShowSplashScreen on AdoNetDatabaseFunctions:" + ex.Message);
 			}
 		}
 

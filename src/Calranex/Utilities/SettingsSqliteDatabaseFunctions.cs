@@ -55,14 +55,14 @@ namespace Calranex.Utilities
 		}
 
 		/// <summary>Fills pTable (a new one when null) with what pSql returns.</summary>
-		public static DbFetchResult FillDataTable(string pSql, ref DataTable pTable, params object[] pArgs)
+		public static DbFetchResult FillDataTable(string pSql, ref DataTable pTable)
 		{
 			try
 			{
 				lock (_lock)
 				{
 					var table = pTable ?? new DataTable();
-					using (var cmd = NewCommand(pSql, pArgs))
+					using (var cmd = NewCommand(pSql, new object[0]))
 					using (var adapter = new SQLiteDataAdapter(cmd))
 						adapter.Fill(table);
 					pTable = table;
@@ -120,7 +120,7 @@ namespace Calranex.Utilities
 			if (connection == null)
 				throw new InvalidOperationException("the settings database could not be opened");
 			var cmd = new SQLiteCommand(pSql, connection);
-			foreach (var arg in pArgs ?? new object[0])
+			foreach (var arg in pArgs)
 				cmd.Parameters.Add(new SQLiteParameter { Value = arg ?? DBNull.Value });
 			return cmd;
 		}

@@ -5,13 +5,9 @@ namespace Calranex.Unity.Connection.CUDLI
 	/// </summary>
 	public class DbFetchResult
 	{
-		public bool Successful { get; set; }
+		public bool Successful { get; }
 
-		public string ErrorDetails { get; set; } = "";
-
-		public DbFetchResult()
-		{
-		}
+		public string ErrorDetails { get; }
 
 		public DbFetchResult(bool pSuccessful, string pErrorDetails = "")
 		{

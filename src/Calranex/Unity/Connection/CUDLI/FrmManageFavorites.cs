@@ -47,7 +47,7 @@ namespace Calranex.Unity.Connection.CUDLI
 		/// <summary>
 		/// Deletes the favourite with this name from the settings database.
 		/// </summary>
-		internal static bool DeleteFavorite(string pName)
+		private static void DeleteFavorite(string pName)
 		{
 			using (var cmd = new System.Data.SQLite.SQLiteCommand())
 			{
@@ -63,10 +63,8 @@ namespace Calranex.Unity.Connection.CUDLI
 					if (Debugger.IsAttached)
 						Debugger.Break();
 					Logger.Log("(error) deleting favorite in DeleteFavorite on FrmManageFavorites:" + ex.Message);
-					return false;
 				}
 			}
-			return true;
 		}
 
 		private void ButtonDelete_Click(object sender, EventArgs e)

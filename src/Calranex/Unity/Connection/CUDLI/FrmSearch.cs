@@ -11,8 +11,8 @@ namespace Calranex.Unity.Connection.CUDLI
 {
 	/// <summary>
 	/// Searches the rows of the current database's tables and views for a piece of text. Each
-	/// match gives table, column, value and the 1-based row number of that row in FrmMain's data
-	/// grid when it shows the table with all rows.
+	/// match gives table, column and the 1-based row number of that row in FrmMain's data grid
+	/// when it shows the table with all rows.
 	/// </summary>
 	public partial class FrmSearch : Form
 	{
@@ -33,7 +33,7 @@ namespace Calranex.Unity.Connection.CUDLI
 		}
 
 		/// <summary>
-		/// Columns "table", "column", "Row" (1-based) and "value"; one row per matching cell.
+		/// Columns "table", "column" and "Row" (1-based); one row per matching cell.
 		/// </summary>
 		public DataTable ResultsTable { get; private set; }
 
@@ -43,7 +43,6 @@ namespace Calranex.Unity.Connection.CUDLI
 			table.Columns.Add("table", typeof(string));
 			table.Columns.Add("column", typeof(string));
 			table.Columns.Add("Row", typeof(int));
-			table.Columns.Add("value", typeof(string));
 			return table;
 		}
 
@@ -89,7 +88,7 @@ namespace Calranex.Unity.Connection.CUDLI
 		/// the search history, and fills ResultsTable. False when there is no text or the list of
 		/// tables could not be read.
 		/// </summary>
-		public bool RunSearch()
+		private bool RunSearch()
 		{
 			string searchText = SearchString.Trim();
 			if (searchText.Length == 0)
@@ -165,7 +164,7 @@ namespace Calranex.Unity.Connection.CUDLI
 					// Dates are matched as the data grid shows them.
 					string text = value is DateTime ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss") : value.ToString();
 					if (pMatcher.IsMatch(text))
-						pResults.Rows.Add(pTableName, column.ColumnName, iRow + 1, text);
+						pResults.Rows.Add(pTableName, column.ColumnName, iRow + 1);
 				}
 			}
 		}

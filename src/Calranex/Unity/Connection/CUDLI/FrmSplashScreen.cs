@@ -7,8 +7,6 @@ namespace Calranex.Unity.Connection.CUDLI
 	{
 		private static FrmSplashScreen _defaultInstance;
 
-		private bool _cancelButtonVisible = true;
-
 		public FrmSplashScreen()
 		{
 			InitializeComponent();
@@ -43,13 +41,7 @@ namespace Calranex.Unity.Connection.CUDLI
 		/// </summary>
 		public bool CancelButtonVisible
 		{
-			// Kept in a field: a control's Visible reads false while the form itself is hidden.
-			get { return _cancelButtonVisible; }
-			set
-			{
-				_cancelButtonVisible = value;
-				buttonCancel.Visible = value;
-			}
+			set { buttonCancel.Visible = value; }
 		}
 
 		/// <summary>
