@@ -21,10 +21,20 @@ namespace Calranex.Utility
 			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CUDLI", "Logs"); }
 		}
 
-		/// <summary>Full path of today's log file (it exists once a line has been written).</summary>
+		/// <summary>
+		/// Full path of today's log file. The folder and the file are made when the name is asked for,
+		/// so there is something to view before the first line is written.
+		/// </summary>
 		public static string CurrentLogFileName
 		{
-			get { return Path.Combine(LogFolder, "CUDLI_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log"); }
+			get
+			{
+				lock (_lock)
+				{
+					OpenWriter();
+					return _writerFileName;
+				}
+			}
 		}
 
 		/// <summary>Writes a time-stamped line to the log file.</summary>
@@ -102,7 +112,7 @@ namespace Calranex.Utility
 		// Opens (appending, readable by others) today's file; a new day switches to a new file.
 		private static void OpenWriter()
 		{
-			string fileName = CurrentLogFileName;
+			string fileName = Path.Combine(LogFolder, "CUDLI_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
 			if (_writer != null && _writerFileName == fileName)
 				return;
 			if (_writer != null)
