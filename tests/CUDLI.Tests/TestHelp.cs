@@ -53,13 +53,15 @@ namespace CUDLI.Tests
 
 		/// <summary>
 		/// Runs a test step on the UI thread (Ui.Run); a modal dialog that no Answer expects is closed and
-		/// fails the test, so none can hang the run.
+		/// fails the test, so none can hang the run; so does an exception that a window event lets out.
 		/// </summary>
 		public static void Guarded(Action pStep)
 		{
 			Ui.Run(() =>
 			{
 				Exception error = null;
+				System.Threading.ThreadExceptionEventHandler unhandled = (s, e) => error = error ?? e.Exception;
+				Application.ThreadException += unhandled;
 				var guard = new Timer { Interval = 200 };
 				guard.Tick += (s, e) =>
 				{
@@ -76,6 +78,7 @@ namespace CUDLI.Tests
 				}
 				finally
 				{
+					Application.ThreadException -= unhandled;
 					guard.Stop();
 					guard.Dispose();
 				}
