@@ -430,7 +430,7 @@ namespace CUDLI.Tests
 		#region rules
 
 		[Fact]
-		public void CsvRule_QuotesOnlyValuesWithAComma_EmptyGridExportsNothing()
+		public void CsvRule_QuotesValuesWithACommaOrQuote_EmptyGridExportsNothing()
 		{
 			UseStandInShell();
 			Guarded(() =>
@@ -444,7 +444,7 @@ namespace CUDLI.Tests
 				Answer(() => main.toolStripMain_File_DumpEntireGridToCSV.PerformClick(), save => SaveAs(save, file));
 				var line = File.ReadAllLines(file).Single(l => l.StartsWith("jsmith,"));
 				Assert.Contains(",\"John, Jr.\",", line);
-				Assert.Contains(",say \"hi\",", line);
+				Assert.Contains(",\"say \"\"hi\"\"\",", line);
 
 				// A query with no rows leaves the Query Builder's grid empty: nothing to export.
 				var builder = FrmQueryBuilder.Default;
@@ -489,12 +489,15 @@ namespace CUDLI.Tests
 		[InlineData("MailboxObjectID", "82dadf1c-8dcd-40bf-8d8e-7d82f139805b", "Mailbox:jsmith")]
 		[InlineData("MessageObjectID", "a9fb66d6-46bc-4f18-b5cd-349dad227b51", "Message|Subject=Message from 4085551234|Sender=4085551234")]
 		[InlineData("ClusterMasterObjectID", "any", "VM cluster")]
-		[InlineData("Object_PersonalGroupObjectID", "any", "vw_personalgroup")]
+		[InlineData("PersonalGroupObjectID", "any", "vw_personalgroup")]
 		[InlineData("ObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "")]
 		[InlineData("UnknownThingObjectID", "a338c4f7-7e09-46ea-b190-35ddc16af8e8", "")]
 		[InlineData("CosObjectID", "", null)]
 		[InlineData("UserObjectID", "00000000-0000-0000-0000-000000000000", "(error) could not find user for this ObjectID")]
 		[InlineData("MediaSwitchObjectID", "any", "(error) could not find media switch entry for this ObjectID")]
+		[InlineData("MessageObjectID", "00000000-0000-0000-0000-000000000000", "(error) could not find tbl_Message entry for this ObjectID")]
+		[InlineData("HandlerObjectID", "00000000-0000-0000-0000-000000000000", "(error) could not find call handler for this ObjectID:")]
+		[InlineData("GlobalUserObjectID", "00000000-0000-0000-0000-000000000000", "(error) could not find user for this ObjectID")]
 		public void ObjectIdLookupRule_DescribesWhatTheIdPointsAt_OrEmptyNullOrError(string pColumn, string pObjectId, string pExpected)
 		{
 			var description = Ui.Run(() => ObjectIdLookup.GetObjectIdDescription(pColumn, pObjectId));

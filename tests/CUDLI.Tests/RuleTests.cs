@@ -21,11 +21,13 @@ namespace CUDLI.Tests
 
 		[Theory]
 		[InlineData(TwoParameterProcedure, "pA CHAR(36) True|pB VARCHAR(64) False", false, null)]
-		[InlineData("\nCREATE FUNCTION t_Sum(\npA INT,\npB SMALLINT DEFAULT 0\n)\nRETURNS INT;\nRETURN pA + pB;\nEND FUNCTION;", "pA INT True|pB SMALLINT False", true, null)]
+		[InlineData("CREATE FUNCTION t_Sum(\npA INT,\npB SMALLINT DEFAULT 0\n)\nRETURNS INT;\nRETURN pA + pB;\nEND FUNCTION;", "pA INT True|pB SMALLINT False", true, null)]
+		[InlineData("\nCREATE PROCEDURE t_Spaced(pA INT, pB CHAR(36) DEFAULT NULL)\nUPDATE tbl_User SET IsTemplate=pA WHERE ObjectID=pB;\nEND PROCEDURE;", "pA INT True|pB CHAR(36) False", false, null)]
+		[InlineData("\nCREATE PROCEDURE t_One(\npA INT\n)\nUPDATE tbl_User SET IsTemplate=pA WHERE 1=0;\nEND PROCEDURE;", "pA INT True", false, null)]
 		[InlineData("\nCREATE FUNCTION t_Far(\npA INT,\npB INT\n)\n-- the sum of both values\nRETURNS INT;\nRETURN pA + pB;\nEND FUNCTION;", "pA INT True|pB INT True", false, null)]
 		[InlineData("\nSELECT Alias FROM tbl_User WHERE Alias = 'operator';", "", null, "(error) couldn't find start of function or procedure")]
 		[InlineData("\nCREATE PROCEDURE t_NoList\nUPDATE tbl_User SET Alias=Alias;\nEND PROCEDURE;", "", null, "(error) couldn't find start of the param list")]
-		[InlineData("\nCREATE PROCEDURE t_One(\npA INT\n)\nUPDATE tbl_User SET IsTemplate=pA WHERE 1=0;\nEND PROCEDURE;", "", null, "(error) invalid param list")]
+		[InlineData("\nCREATE PROCEDURE t_None()\nUPDATE tbl_User SET IsTemplate=0 WHERE 1=0;\nEND PROCEDURE;", "", null, "(error) invalid param list")]
 		public void UpdateParamList_ParsesTheProcedureText(string pBody, string pParameters, bool? pIsFunction, string pLogged)
 		{
 			Guarded(() =>
@@ -104,7 +106,8 @@ namespace CUDLI.Tests
 		[InlineData("INT", "2147483648", false)]
 		[InlineData("BIGINT", "2147483648", true)]
 		[InlineData("DATETIME", "not a date", false)]
-		[InlineData("VARBINARY", "00ff", false)]
+		[InlineData("VARBINARY", "00ff", true)]
+		[InlineData("TEXT", "any length", true)]
 		public void IsValueStringValid_ChecksTheValueAgainstItsType(string pTypeString, string pValue, bool pValid)
 		{
 			Guarded(() =>

@@ -152,6 +152,21 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
+		public void QueryBuilder_ClosingHidesIt_ButApplicationExitClosesIt()
+		{
+			Guarded(() =>
+			{
+				var builder = OpenQueryBuilder();
+				builder.Close();
+				Assert.False(builder.IsDisposed);
+				Assert.False(builder.Visible);
+				var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+				Call(builder, "FrmQueryBuilder_FormClosing", null, exit);
+				Assert.False(exit.Cancel);
+			});
+		}
+
+		[Fact]
 		public void QueryBuilder_F1_ShowsTheTablesOfTheMainWindowsDatabase()
 		{
 			Guarded(() =>
@@ -331,9 +346,20 @@ namespace CUDLI.Tests
 					Answer(() => Click(execute, "ButtonExecutProc_Click"), box => { returned = TextOf(box); box.Close(); });
 					var users = Query("select count(*) from tbl_User where LocationObjectID=? and IsTemplate=0", HeadquartersLocation).Rows[0][0];
 					Assert.Equal("Function exectued, return (copied to clipboard)=" + users, returned);
+
+					// A function that returns NULL shows an empty return value.
+					view.Close();
+					Query("insert into sysprocedures (procname, procid, isproc) values ('csp_TestNull', 9003, 'f')");
+					Query("insert into sysprocbody (procid, datakey, seqno, data) values (9003, 'T', 1, ?)", "\nCREATE FUNCTION csp_TestNull(\npA INT,\npB INT DEFAULT 0\n)\nRETURNS INT;\nRETURN NULL;\nEND FUNCTION;");
+					view = OpenStoredProcedures();
+					execute = OpenExecute(view, "csp_TestNull", "pA", "1");
+					Answer(() => Click(execute, "ButtonExecutProc_Click"), box => { returned = TextOf(box); box.Close(); });
+					Assert.Equal("Function exectued, return (copied to clipboard)=", returned);
 				}
 				finally
 				{
+					Query("delete from sysprocbody where procid = 9003");
+					Query("delete from sysprocedures where procid = 9003");
 					Field<FrmStoredProcedureExecute>(view, "_storedProcExecuteForm")?.Close();
 					view.Close();
 				}
@@ -368,6 +394,38 @@ namespace CUDLI.Tests
 				finally
 				{
 					form.Close();
+				}
+			});
+		}
+
+		[Fact]
+		public void ViewSourceAndStoredProcedures_OpenEmptyOnADatabaseWithNone()
+		{
+			Guarded(() =>
+			{
+				var main = Ui.Main;
+				main.toolStripMain_Database_UnityMBXDB2.PerformClick();
+				var viewSql = string.Concat(Query("select viewtext from sysviews, systables where sysviews.tabid = systables.tabid and tabname = 'vw_Message' order by seqno").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+				Query("drop view vw_Message");
+				Query("update sysprocedures set procname = 'old_' || procname");
+				try
+				{
+					Click(main, "DatabaseViewSourceToolStripMenuItem_Click");
+					Assert.Equal(0, FrmViewSource.Default.gridTables.Rows.Count);
+					FrmViewSource.Default.Close();
+
+					var view = OpenStoredProcedures();
+					Assert.Equal(0, view.gridStoredProcedures.Rows.Count);
+					string message = null;
+					Answer(() => Click(view, "ButtonViewSource_Click"), box => { message = TextOf(box); box.Close(); });
+					Assert.Equal("You must select a stored procedure first.", message);
+					view.Close();
+				}
+				finally
+				{
+					Query(viewSql);
+					Query("update sysprocedures set procname = substr(procname, 5)");
+					main.toolStripMain_Database_UnityDirDB.PerformClick();
 				}
 			});
 		}

@@ -791,11 +791,11 @@ namespace Calranex.Unity.Connection.CUDLI
 				{
 					for (iCtr = 0; iCtr <= pGrid.Rows[iRow].Cells.Count - 1; iCtr++)
 					{
-						// Only values that contain a comma are quoted. Embedded quotes and line
-						// breaks are written unchanged.
+						// Values that contain a comma, a quote or a line break are quoted, with
+						// embedded quotes doubled.
 						string strTempValue = pGrid.Rows[iRow].Cells[iCtr].Value.ToString();
-						if (strTempValue.Contains(","))
-							strTempValue = "\"" + strTempValue + "\"";
+						if (strTempValue.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+							strTempValue = "\"" + strTempValue.Replace("\"", "\"\"") + "\"";
 						objFSO.Write(strTempValue);
 						if (iCtr < pGrid.Rows[iRow].Cells.Count - 1)
 							objFSO.Write(",");

@@ -228,8 +228,9 @@ namespace Calranex.Unity.Connection.CUDLI
 
     private void FrmQueryBuilder_FormClosing(object sender, FormClosingEventArgs e)
     {
-      // Closing is cancelled and the form hidden, so the instance keeps its query history, editor
-      // text and keywords between openings.
+      // A user's close is cancelled and the form hidden, so the instance keeps its query history,
+      // editor text and keywords between openings. Application exit or shutdown closes it.
+      if (e.CloseReason != CloseReason.UserClosing) return;
       e.Cancel = true;
       Hide();
     }

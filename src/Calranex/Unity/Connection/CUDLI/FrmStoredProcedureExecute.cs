@@ -94,11 +94,12 @@ namespace Calranex.Unity.Connection.CUDLI
             {
                 string tempRetuned;
                 // A function's result comes back through the out parameter. It is shown and also
-                // copied to the clipboard.
+                // copied to the clipboard, which takes no empty text (a NULL return comes back "").
                 tempDbFetchResult = GlobalItems.oConnectionServer.DatabaseFunctions.ExecuteProc(out tempRetuned, "", false);
                 if (tempDbFetchResult.Successful)
                 {
-                    System.Windows.Forms.Clipboard.SetText(tempRetuned);
+                    if (!string.IsNullOrEmpty(tempRetuned))
+                        System.Windows.Forms.Clipboard.SetText(tempRetuned);
                     MessageBox.Show("Function exectued, return (copied to clipboard)=" + tempRetuned);
                     return;
                 }
@@ -299,8 +300,13 @@ namespace Calranex.Unity.Connection.CUDLI
                 case IfxType.VarChar:
                 case IfxType.NVarChar:
                 case IfxType.LVarChar:
-                    // Compares the string's character count against the declared length.
-                    return pValue.Length <= pLength;
+                    // Compares the string's character count against the declared length; a type
+                    // declared without one (length 0, e.g. TEXT) takes any length.
+                    return pLength == 0 || pValue.Length <= pLength;
+
+                case IfxType.Blob:
+                    // A binary value is passed on as typed; the server checks it.
+                    return true;
 
                 case IfxType.Date:
                 case IfxType.DateTime:

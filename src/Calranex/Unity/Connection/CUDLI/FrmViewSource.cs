@@ -82,8 +82,9 @@ namespace Calranex.Unity.Connection.CUDLI
 				// Column 1 is tabid. It is hidden from view but still read by name when a row is
 				// activated.
 				this.gridTables.DisplayLayout.Bands[0].Columns[1].Hidden = true;
-				// Assumes the query returned at least one view row.
-				this.gridTables.Rows[0].Selected = true;
+				// With no view rows there is nothing to select.
+				if (this.gridTables.Rows.Count > 0)
+					this.gridTables.Rows[0].Selected = true;
 			}
 		}
 
@@ -272,7 +273,10 @@ namespace Calranex.Unity.Connection.CUDLI
 
 		private void UpdateViewSource(string pTableId)
 		{
+			// The editor ignores Text while read-only, so read-only is lifted to clear it too.
+			this.scintillaSQL.IsReadOnly = false;
 			this.scintillaSQL.Text = "";
+			this.scintillaSQL.IsReadOnly = true;
 			DataTable viewData = new DataTable();
 			DbFetchResult result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataTableBlocking("SELECT ViewText from sysviews WHERE sysviews.tabid=? ORDER BY SeqNo", out viewData, false, new object[] { pTableId });
 			if (!result.Successful)

@@ -144,10 +144,10 @@ namespace Calranex.Unity.Connection.CUDLI
                 case "PERSONALCONTACTOBJECTID":
                     pSourceTableName = "vw_personalcontact";
                     break;
-                case "PERSONALGROUPOBJECTID":
                 case "POSTGREETINGRECORDINGOBJECTID":
                     pSourceTableName = "vw_PostGreetingRecording";
                     break;
+                case "PERSONALGROUPOBJECTID":
                 case "OBJECT_PERSONALGROUPOBJECTID":
                     pSourceTableName = "vw_personalgroup";
                     break;
@@ -205,8 +205,8 @@ namespace Calranex.Unity.Connection.CUDLI
         /// Builds a short, multi-line description of the record pTableName/pObjectId points at. The
         /// table name is reduced to its bare name, and the switch below picks the query and the
         /// labels. An empty ID returns null, unlike the "" returned for a table name without an
-        /// underscore. Any query failure becomes a "(error) ..." string, not an exception, except
-        /// where a successful query returns no rows, since every branch reads Rows[0] directly.
+        /// underscore. Any query failure, or a query that finds no row, becomes a "(error) ..."
+        /// string, not an exception.
         /// </summary>
         private static string GetObjectIdData(string pTableName, string pObjectId)
         {
@@ -250,11 +250,10 @@ namespace Calranex.Unity.Connection.CUDLI
                     returnString = "Application: Not currently used.";
                     break;
                 case "CALLACTION":
-                    // Like every lookup below, a successful query is taken to have at least one
-                    // row, and Rows[0] is read without a count check. Only the USER case checks
-                    // the row count.
+                    // Like every lookup below, Rows[0] is read only after the query succeeded with
+                    // at least one row. Only the USER case requires exactly one.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT TargetConversation, Action from tbl_CallAction WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find the call action for this ObjectID:" + rResult.ErrorDetails;
                         break;
@@ -270,12 +269,12 @@ namespace Calranex.Unity.Connection.CUDLI
                 case "HANDLER":
                     // Ok - here we have some work: Grab the DisplayName from tbl_CallHandler below
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Recipient_DistributionListObjectID, Recipient_SubscriberObjectID, DisplayName from UnityDirDB:vw_CallHandler WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         // rData is replaced by this second query, so only DisplayName is available
                         // from here on.
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from UnityDirDB:vw_Handler WHERE ObjectID='" + pObjectId + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             return "(error) could not find call handler for this ObjectID:" + rResult.ErrorDetails;
                         }
@@ -297,7 +296,7 @@ namespace Calranex.Unity.Connection.CUDLI
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking(myQuery, out rData);
                         // When the owner lookup fails or has no display name, the call handler
                         // text is still returned, just without an owner line.
-                        if (!rResult.Successful || String.IsNullOrEmpty(rData.Tables[0].Rows[0]["DisplayName"].ToString()))
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0 || String.IsNullOrEmpty(rData.Tables[0].Rows[0]["DisplayName"].ToString()))
                             break;
                         returnString = returnString + "Owner distribution list display name=" + rData.Tables[0].Rows[0]["DisplayName"];
                         break;
@@ -310,14 +309,14 @@ namespace Calranex.Unity.Connection.CUDLI
                         // As with the list owner, rData is overwritten here and a failed lookup
                         // leaves the handler text unchanged.
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking(myQuery, out rData);
-                        if (!rResult.Successful || String.IsNullOrEmpty(rData.Tables[0].Rows[0]["DisplayName"].ToString()))
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0 || String.IsNullOrEmpty(rData.Tables[0].Rows[0]["DisplayName"].ToString()))
                             break;
                         returnString = returnString + "Owner subscriber display name=" + rData.Tables[0].Rows[0]["DisplayName"];
                     }
                     break;
                 case "COS":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_COS WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find COS for this ObjectID";
                         break;
@@ -326,7 +325,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "CREDENTIALPOLICY":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT DisplayName from tbl_CredentialPolicy WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find the credential policy for this ObjectID";
                         break;
@@ -335,10 +334,8 @@ namespace Calranex.Unity.Connection.CUDLI
                     returnString = "Credential Policy" + Environment.NewLine + "Display name=" + credentialPolicyDisplayName;
                     break;
                 case "DIRECTORYHANDLER":
-                    // A directory handler is described from the DisplayName returned by the call
-                    // action view for this ID.
-                    rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT DisplayName from vw_CallAction WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT DisplayName from vw_DirectoryHandler WHERE ObjectID='" + pObjectId + "'", out rData);
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find the directory handler for this ObjectID";
                         break;
@@ -348,7 +345,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "DISTRIBUTIONLIST":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Alias, DisplayName from vw_DistributionList WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find Distribution List for this ObjectID";
                         break;
@@ -357,7 +354,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "DISTRIBUTIONLISTMEMBER":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT * from vw_DistributionListMember WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find the Distribution List Member for this ObjectID";
                         break;
@@ -370,7 +367,7 @@ namespace Calranex.Unity.Connection.CUDLI
                         // rData is replaced here, so zTempid is reused to hold the list's display
                         // name once the member row is gone.
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT Alias, DisplayName from vw_DistributionList WHERE ObjectID='" + EscapeSqlLiteral(zTempid) + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) the distribution list referenced by this distribution list member could not be found.";
                             break;
@@ -385,7 +382,7 @@ namespace Calranex.Unity.Connection.CUDLI
 
                         var zTempid = rData.Tables[0].Rows[0]["MemberUserObjectID"].ToString();
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT Alias, DisplayName from vw_User WHERE ObjectID='" + EscapeSqlLiteral(zTempid) + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) the user referenced by this distribution list member could not be found.";
                             break;
@@ -399,7 +396,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "DTMFACCESSID":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT * from vw_DTMFAccessID WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find the DTMFAccessID entry for this ObjectID";
                         break;
@@ -410,7 +407,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     {
                         var zTempid = rData.Tables[0].Rows[0]["Parent_DistributionListObjectID"].ToString();
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT Alias, DisplayName from vw_DistributionList WHERE ObjectID='" + EscapeSqlLiteral(zTempid) + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) the distribution list referenced by this DTMFAccessID entry could not be found.";
                             break;
@@ -423,7 +420,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     {
                         var zTempid = rData.Tables[0].Rows[0]["Parent_HandlerObjectID"].ToString();
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT DisplayName from vw_Handler WHERE ObjectID='" + EscapeSqlLiteral(zTempid) + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) the handler referenced by this DTMFAccessID entry could not be found.";
                             break;
@@ -438,7 +435,7 @@ namespace Calranex.Unity.Connection.CUDLI
                         // Location is read from the table tbl_Location rather than a view, unlike
                         // the other parents here.
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT DisplayName from tbl_Location WHERE ObjectID='" + EscapeSqlLiteral(zTempid) + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) the location referenced by this DTMFAccessID entry could not be found.";
                             break;
@@ -451,7 +448,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     {
                         var zTempid = rData.Tables[0].Rows[0]["Parent_SubscriberObjectID"].ToString();
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT Alias, DisplayName from vw_Subscriber WHERE ObjectID='" + EscapeSqlLiteral(zTempid) + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) the subscriber referenced by this DTMFAccessID entry could not be found.";
                             break;
@@ -466,7 +463,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "EXTERNALSERVICE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_ExternalService WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find external service info for this ObjectID";
                         break;
@@ -476,7 +473,7 @@ namespace Calranex.Unity.Connection.CUDLI
                 case "FOLDERINFO":
                     // Folder info rows are keyed by FolderInfoObjectID, not ObjectID.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Name from tbl_FolderInfo WHERE FolderInfoObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find folder info for this ObjectID";
                         break;
@@ -485,7 +482,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "INTERVIEWHANDLER":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_InterviewHandler WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find interview handler for this ObjectID";
                         break;
@@ -497,7 +494,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     // The unitydirdb: prefix pins the location table to that database. Both
                     // LOCATION and LOCATIONVMS use this one query.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from unitydirdb:tbl_Location WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find location for this ObjectID";
                         break;
@@ -506,7 +503,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MAILBOXSTOREMAP":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_MailboxStoreMap WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find mailbox store map for this ObjectID";
                         break;
@@ -515,7 +512,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MEDIAPORTGROUP":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_MediaPortGroup WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find the media port group entry for this ObjectID";
                         break;
@@ -524,7 +521,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MEDIASWITCH":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_MediaSwitch WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find media switch entry for this ObjectID";
                         break;
@@ -533,7 +530,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MEDIASWITCHMANUFACTURER":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_MediaSwitchManufacturer WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find media switch manufacturer entry for this ObjectID";
                         break;
@@ -542,7 +539,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MEDIASWITCHMODEL":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_MediaSwitchModel WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find media switch model entry for this ObjectID";
                         break;
@@ -553,7 +550,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     // The menu entry is joined to its owning handler so the handler's DisplayName
                     // can be shown next to the key.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select vw_MenuEntry.touchtonekey, vw_Handler.DisplayName FROM vw_MenuEntry INNER JOIN vw_Handler ON vw_MenuEntry.CallHandlerObjectID=vw_Handler.ObjectID WHERE vw_MenuEntry.ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find menu entry data for this ObjectID";
                         break;
@@ -564,7 +561,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     // Messages are read from the UnityMbxDb1 database and keyed by MessageObjectID
                     // rather than ObjectID.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Subject, Sender from UnityMbxDb1:tbl_Message WHERE MessageObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find tbl_Message entry for this ObjectID";
                         break;
@@ -573,7 +570,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "RESTRICTIONTABLE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_RestrictionTable WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find Restriction Table for this ObjectID";
                         break;
@@ -582,7 +579,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "NOTIFICATIONDEVICE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_NotificationDevice WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find notification device for this ObjectID";
                         break;
@@ -591,7 +588,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "NOTIFICATIONMWI":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_NotificationMWI WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find notification MWI for this ObjectID";
                         break;
@@ -600,7 +597,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "NOTIFICATIONRULE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_NotificationRule WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find notification rule for this ObjectID";
                         break;
@@ -609,7 +606,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "PERSONALCONTACT":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from tbl_PersonalContact WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find personal contact for this ObjectID";
                         break;
@@ -619,7 +616,7 @@ namespace Calranex.Unity.Connection.CUDLI
                 case "PHONENUMBER":
                     // Ok - here we have some work: Grab the DisplayName, PhoneNumber from tbl_PhoneNumber below
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, PhoneNumber from tbl_PhoneNumber WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find phone number entry for this ObjectID";
                         break;
@@ -628,7 +625,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "POSTGREETINGRECORDING":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_PostGreetingRecording WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find post greeting recording entry for this ObjectID";
                         break;
@@ -637,7 +634,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "PRIVILEGE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select PrivilegeName from tbl_Privilege WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find privilege for this ObjectID";
                         break;
@@ -647,7 +644,7 @@ namespace Calranex.Unity.Connection.CUDLI
                 case "QUOTA":
                     // Quota rows are keyed by QuotaObjectID.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Receive, Send from tbl_Quota WHERE QuotaObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find Quota for this ObjectID";
                         break;
@@ -656,7 +653,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "ROLE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select RoleName, RoleDescription from tbl_Role WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find Role for this ObjectID";
                         break;
@@ -665,7 +662,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "ROUTINGRULE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_RoutingRule WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find rule for this ObjectID";
                         break;
@@ -674,7 +671,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "SCHEDULESET":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_ScheduleSet WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find schedule set for this ObjectID";
                         break;
@@ -683,7 +680,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "SCHEDULE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_Schedule WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find schedule for this ObjectID";
                         break;
@@ -692,7 +689,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "STREAMFILE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select FileName from tbl_StreamFile WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find Stream File for this ObjectID";
                         break;
@@ -705,7 +702,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     // Joining alias to user means a user without an alias row gives no rows at
                     // all.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select tbl_user.DisplayName, tbl_alias.alias from tbl_User inner join tbl_Alias ON tbl_alias.Object_GlobalUserObjectID=tbl_user.ObjectID WHERE tbl_user.Objectid='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find subscriber for this ObjectID";
                         break;
@@ -743,7 +740,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "USERTEMPLATE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Alias, DisplayName from VW_UserTemplate WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find user template for this ObjectID";
                         break;
@@ -752,7 +749,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "WAVEFORMAT":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select FormatName from VW_WaveFormat WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find WaveFormat for this ObjectID";
                         break;
@@ -761,7 +758,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "VMSSERVER":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select ServerName, IPAddress from VW_VMSServer WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find VMSServer for this ObjectID";
                         break;
@@ -770,7 +767,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "VMSROLE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select RoleName from VW_VMSRole WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find VMSRole for this ObjectID";
                         break;
@@ -779,7 +776,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "VMSTEMPLATE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select TemplateName from VW_VMSTemplate WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find VMSTemplate for this ObjectID";
                         break;
@@ -788,7 +785,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MEDIAPORT":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from VW_MediaPort WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find MediaPort for this ObjectID";
                         break;
@@ -797,7 +794,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "TASKPERIODIC":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select ClassName from VW_TaskPeriodic WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find TaskPeriodic for this ObjectID";
                         break;
@@ -812,11 +809,11 @@ namespace Calranex.Unity.Connection.CUDLI
                     if (mGreetingIndex <= 0)
                         break;
                     var uesGreetingType = pObjectId.Substring(mGreetingIndex, pObjectId.Length - mGreetingIndex);
-                    pObjectId = pObjectId.Substring(1, mGreetingIndex - 1);
+                    pObjectId = pObjectId.Substring(0, mGreetingIndex - 1);
                     // The greeting is found by the pair handler ID and greeting type, not by an
                     // ObjectID.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT AfterGreeting_Action, AfterGreeting_TargetConversation from vw_Greeting WHERE CallHandlerObjectID='" + pObjectId + "' AND GreetingType='" + uesGreetingType + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find Greeting for this ObjectID and Greeting type pair";
                         break;
@@ -835,15 +832,15 @@ namespace Calranex.Unity.Connection.CUDLI
                     // Three lookups are tried in turn. First the global user by ObjectID, then a
                     // user template by ObjectID, then the global user by DigNetObjectID. The label
                     // shows which one matched.
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, Alias from vw_UserTemplate WHERE Objectid='" + pObjectId + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             // This last attempt treats the ID as a DigNetObjectID, which is the
                             // target the DIGNETOBJECTID column mapping points at.
                             rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, DTMFAccessID, Alias from vw_GlobalUser WHERE DigNetObjectid='" + pObjectId + "'", out rData);
-                            if (!rResult.Successful)
+                            if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                             {
                                 returnString = "(error) could not find user for this ObjectID";
                                 break;
@@ -858,12 +855,13 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "CONTACT":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, DTMFAccessID, Alias from vw_contact WHERE ObjectID='" + pObjectId + "'", out rData);
-                    // If the contact view fails, the ID is tried as a contact template. Templates
-                    // have no DTMFAccessID, so no extension line is shown for them.
-                    if (!rResult.Successful)
+                    // If the contact view fails or finds nothing, the ID is tried as a contact
+                    // template. Templates have no DTMFAccessID, so no extension line is shown for
+                    // them.
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, Alias from vw_contacttemplate WHERE ObjectID='" + pObjectId + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) could not find contact for this ObjectID";
                             break;
@@ -876,7 +874,7 @@ namespace Calranex.Unity.Connection.CUDLI
                 case "SEARCHSPACE":
                 case "CALLSEARCHSPACE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Description, Name from vw_SearchSpace WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find search space for this ObjectID";
                         break;
@@ -885,7 +883,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "SEARCHSPACEPARTITION":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select PartitionName, SearchSpaceName from vw_SearchSpaceMember WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find search space for this ObjectID";
                         break;
@@ -894,7 +892,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "PARTITION":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Name, Description from vw_Partition WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find partition for this ObjectID";
                         break;
@@ -903,7 +901,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "SERVICE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_service WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find service for this ObjectID";
                         break;
@@ -912,7 +910,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "SMTPSERVER":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, DomainName from vw_smtpserver WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find smtp server for this ObjectID";
                         break;
@@ -923,10 +921,10 @@ namespace Calranex.Unity.Connection.CUDLI
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select SMTPAddress from vw_smtpProxyAddress WHERE ObjectID='" + pObjectId + "'", out rData);
                     // The proxy address view is tried first, then the address view. Both select a
                     // single column, so that value is read by index 0.
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT SMTPAddress FROM vw_SMTPAddress WHERE ObjectID='" + pObjectId + "'", out rData);
-                        if (!rResult.Successful)
+                        if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                         {
                             returnString = "(error) could not find smtp proxy address for this ObjectID";
                             break;
@@ -938,7 +936,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "SMPPPROVIDER":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select TextName from vw_smppprovider WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find SMPPProvider for this ObjectID";
                         break;
@@ -948,7 +946,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "KEYMAPFILE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select FileName, ConversationName from vw_keymapfile WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find key map file for this ObjectID";
                         break;
@@ -957,7 +955,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "REMOTENETWORK":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, localidentity from vw_RemoteNetwork WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find remote network for this ObjectID";
                         break;
@@ -969,7 +967,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MEDIAREMOTESERVICE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName, HostorIPAddress from vw_MediaRemoteService WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find media remote service for this ObjectID";
                         break;
@@ -978,7 +976,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MEDIAPORTGROUPTEMPLATE":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select TemplateNameDefault from vw_MediaPortGroupTemplate WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find media port group template for this ObjectID";
                         break;
@@ -987,7 +985,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "RTPCODECDEF":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from vw_RTPCodecDef WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find codec definition for this ObjectID";
                         break;
@@ -999,7 +997,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     // described by its owning user's alias. The database-qualified names keep the
                     // join on UnityDirDB.
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select UnityDirDB:vw_User.Alias FROM UnityDirDB:vw_Mailbox INNER JOIN UnityDirDB:vw_User On UnityDirDB:vw_Mailbox.UserObjectId=UnityDirDB:vw_User.ObjectID WHERE UnityDirDB:vw_Mailbox.MailboxID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find mailbox for this ObjectID";
                         break;
@@ -1008,7 +1006,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "MESSAGEAGINGPOLICY":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select DisplayName from UnityDirDB:vw_MessageAgingPolicy WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find message aging policy for this ObjectID";
                         break;
@@ -1017,7 +1015,7 @@ namespace Calranex.Unity.Connection.CUDLI
                     break;
                 case "ENCRYPTIONKEY":
                     rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select Certificate from vw_EncryptionKey WHERE ObjectID='" + pObjectId + "'", out rData);
-                    if (!rResult.Successful)
+                    if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find encryption key for this ObjectID";
                         break;

@@ -137,6 +137,11 @@ namespace Calranex.Unity.Connection.CUDLI
         private void ButtonViewSource_Click(object sender, EventArgs e)
         {
             string procId;
+            if (gridStoredProcedures.ActiveRow == null)
+            {
+                MessageBox.Show("You must select a stored procedure first.");
+                return;
+            }
             procId = gridStoredProcedures.ActiveRow.Cells["procID"].Value.ToString();
             using (var form = new FrmStoredProceduresViewCode(gridStoredProcedures.ActiveRow.Cells["procname"].Value.ToString(), FetchProcBody(procId).Trim()))
             {
@@ -193,7 +198,8 @@ namespace Calranex.Unity.Connection.CUDLI
             gridStoredProcedures.DisplayLayout.Bands[0].GroupHeadersVisible = false;
             // Column 1 is procid, given the select order; it is kept for lookups but hidden.
             gridStoredProcedures.DisplayLayout.Bands[0].Columns[1].Hidden = true;
-            gridStoredProcedures.Rows[0].Selected = true;
+            if (gridStoredProcedures.Rows.Count > 0)
+                gridStoredProcedures.Rows[0].Selected = true;
         }
 
         private void UpdateParamList(string pProcedureId)
@@ -214,13 +220,13 @@ namespace Calranex.Unity.Connection.CUDLI
                 return;
             }
             // find the "create procecure" statement
-            var procIndex = procBody.IndexOf("CREATE PROCEDURE ", 1, procBody.Length - 1, StringComparison.InvariantCultureIgnoreCase);
-            if (procIndex < 1) // try for function instead
+            var procIndex = procBody.IndexOf("CREATE PROCEDURE ", StringComparison.InvariantCultureIgnoreCase);
+            if (procIndex < 0) // try for function instead
             {
                 _isFunction = true;
-                procIndex = procBody.IndexOf("CREATE FUNCTION ", 1, procBody.Length - 1, StringComparison.InvariantCultureIgnoreCase);
+                procIndex = procBody.IndexOf("CREATE FUNCTION ", StringComparison.InvariantCultureIgnoreCase);
             }
-            if (procIndex < 1)
+            if (procIndex < 0)
             {
                 Logger.Log("(error) couldn't find start of function or procedure in proc body UpdateParamList on frmStoredProcedureView:" + procBody);
                 return;
@@ -258,9 +264,8 @@ namespace Calranex.Unity.Connection.CUDLI
             // 10 and lParamEnd 25 this is Substring(11, 14), which is characters 11 to 24.
             lParamList = procBody.Substring(procIndex + 1, (lParamEnd - procIndex) - 1);
             var paramListArray = lParamList.Split(',');
-            // A list with no comma splits into one piece, so it is logged and the grid stays
-            // empty.
-            if (paramListArray.Count() < 2)
+            // An empty list is logged and the grid stays empty.
+            if (paramListArray[0].Trim().Length == 0)
             {
                 Logger.Log("(error) invalid param list in UpdatePAramList on frmStoredProcedureView:" + lParamList);
                 return;
@@ -270,9 +275,9 @@ namespace Calranex.Unity.Connection.CUDLI
                 // The test is case-sensitive and looks anywhere in the piece, so a parameter is
                 // marked optional whenever the text "DEFAULT" appears in it.
                 var required = !param.Contains("DEFAULT");
-                // Splitting is on single spaces only; token 0 is taken as the name and token 1 as
-                // the type.
-                var tokenArray = param.Split(' ');
+                // The piece is trimmed (a space or line break may follow the comma), then split
+                // on single spaces; token 0 is taken as the name and token 1 as the type.
+                var tokenArray = param.Trim().Split(' ');
                 if (tokenArray.Length < 2)
                 {
                     Logger.Log("(error) invalid param construction in UpdateParamList on frmStoredProcedureView:" + lParamList);
