@@ -265,5 +265,24 @@ namespace CUDLI.Tests
 		}
 
 		#endregion
+
+		#region Info text colouring
+
+		[Fact]
+		public void ColorizeRichText_ColoursEveryMatch_OneAtTheFirstCharacterToo()
+		{
+			Guarded(() =>
+			{
+				var box = new RichTextBox { Text = "Notes: a\nNotes: b" };
+				RichTextControlExtensions.ColorizeRichText(ref box, System.Drawing.Color.Blue, "Notes: ");
+				foreach (var start in new[] { 0, 9 })
+				{
+					box.Select(start, 7);
+					Assert.Equal(System.Drawing.Color.Blue.ToArgb(), box.SelectionColor.ToArgb());
+				}
+			});
+		}
+
+		#endregion
 	}
 }

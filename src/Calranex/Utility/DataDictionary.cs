@@ -195,8 +195,7 @@ namespace Calranex.Utility
             return (string)pElement.Attribute(pAttributeName) ?? "";
         }
 
-        // The first line of each text is the object's name, so every label starts past position 0 where
-        // the forms' colouring begins its search.
+        // The first line of each text is the object's name; each label starts a line of its own.
         private static void AddLine(StringBuilder pInfo, string pLabel, string pText)
         {
             if (pText.Length > 0)

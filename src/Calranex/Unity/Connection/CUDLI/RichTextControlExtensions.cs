@@ -82,14 +82,14 @@ namespace Calranex.Unity.Connection.CUDLI
         {
             foreach (string sString in pWordsToMatch)
             {
-                int startindex = 1;
+                int startindex = 0;
 
                 // Find returns -1 when no further match exists, which ends the loop for this word.
-                while (startindex > 0)
+                while (startindex >= 0)
                 {
                     // Find the index of the word in the control
                     startindex = pRTEControl.Find(sString, startindex, pRTEControl.Text.Length, RichTextBoxFinds.None);
-                    if (startindex > 0)
+                    if (startindex >= 0)
                     {
                         // Set the selection start and length
                         pRTEControl.SelectionStart = startindex;
