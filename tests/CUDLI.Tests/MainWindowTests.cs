@@ -178,7 +178,7 @@ namespace CUDLI.Tests
 			Ui.Run(() =>
 			{
 				var main = Ui.Main;
-				var blinkCount = typeof(FrmMain).GetField("_timerBlinkTickIBlinkCount", BindingFlags.Static | BindingFlags.NonPublic);
+				var blinkCount = typeof(FrmMain).GetField("_blinkCount", BindingFlags.Static | BindingFlags.NonPublic);
 				ChooseTable("tbl_User");
 				try
 				{

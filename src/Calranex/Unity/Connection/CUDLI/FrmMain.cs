@@ -32,7 +32,7 @@ namespace Calranex.Unity.Connection.CUDLI
 
 		private string _currentCellString;
 
-		private static int _timerBlinkTickIBlinkCount;
+		private static int _blinkCount;
 
 		private const int MaxBlinkCount = 13;
 
@@ -56,7 +56,7 @@ namespace Calranex.Unity.Connection.CUDLI
 		{
 			get
 			{
-				if ((_defaultInstance == null))
+				if (_defaultInstance == null)
 				{
 					_defaultInstance = new FrmMain();
 					// The static field is cleared when the form closes, so the next call to
@@ -76,7 +76,7 @@ namespace Calranex.Unity.Connection.CUDLI
         {
             // The form cannot work without a database attachment, so it exits before any query is
             // run.
-            if ((int)GlobalItems.oConnectionServer.DatabaseConnectionStatus != (int)ConnectionStatus.Attached)
+            if (GlobalItems.oConnectionServer.DatabaseConnectionStatus != ConnectionStatus.Attached)
             {
                 MessageBox.Show("Not attached via ODBC to remote Connection server - exiting");
                 GlobalItems.FinalExit();
@@ -661,12 +661,12 @@ namespace Calranex.Unity.Connection.CUDLI
 				return;
 			}
 
-			_timerBlinkTickIBlinkCount += 1;
+			_blinkCount += 1;
 
 			// The label toggles on each tick, once every 800 ms. After 13 ticks it is left visible
 			// and the timer stops. The counter is static and is never reset, so the blinking
 			// happens only once per run.
-			if (_timerBlinkTickIBlinkCount > MaxBlinkCount)
+			if (_blinkCount > MaxBlinkCount)
 			{
 				statusLimitMode.Visible = true;
 				TimerBlink_frmMain.Enabled = false;
@@ -760,7 +760,7 @@ namespace Calranex.Unity.Connection.CUDLI
 
 			SaveFileDialog objSavDlg = new SaveFileDialog();
 
-			if ((0 == pGrid.Rows.Count))
+			if (0 == pGrid.Rows.Count)
 			{
 				MessageBox.Show("No data is currently loaded in the grid to export");
                 return;
@@ -773,7 +773,7 @@ namespace Calranex.Unity.Connection.CUDLI
             if (string.IsNullOrEmpty(pFileSubName)) objSavDlg.FileName = GlobalItems.oConnectionServer.DatabaseServerIpAddress + "_" + (pGrid.ActiveRow == null ? "" : pGrid.ActiveRow.Cells[0].Value) + "_CSVDump.CSV";
             else objSavDlg.FileName = GlobalItems.oConnectionServer.DatabaseServerIpAddress + "_" + pFileSubName + "_CSVDump.CSV";
 			
-			if ((System.Windows.Forms.DialogResult.OK != objSavDlg.ShowDialog()))
+			if (System.Windows.Forms.DialogResult.OK != objSavDlg.ShowDialog())
 				return;
 			
 			var objFSO = new StreamWriter(objSavDlg.FileName);
@@ -818,11 +818,11 @@ namespace Calranex.Unity.Connection.CUDLI
 		private static bool IsRowVisible(UltraGridRow row, UltraGrid pUltraGrid)
 		{
 			UIElement rowElement = pUltraGrid.DisplayLayout.UIElement.GetDescendant(typeof(RowUIElement), row);
-			if ((rowElement != null)) {
+			if (rowElement != null) {
 				System.Drawing.Rectangle intersection;
 				System.Drawing.Rectangle clientArea = pUltraGrid.ClientRectangle;
 				intersection = System.Drawing.Rectangle.Intersect(clientArea, rowElement.Rect);
-				return (!intersection.IsEmpty);
+				return !intersection.IsEmpty;
 			}
 			return false;
 		}
@@ -844,7 +844,7 @@ namespace Calranex.Unity.Connection.CUDLI
 
 			UltraGridCell aCell = (UltraGridCell)e.Element.GetContext(typeof(UltraGridCell));
 
-			if ((null == aCell))
+			if (null == aCell)
 				return;
 			// Cells that are empty get no tooltip. DateTime values are read as UTC and shown
 			// converted to local time.
@@ -904,7 +904,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			// iRow is 1-based, as the search results give it, so valid values run from 1 to
 			// Rows.Count. For example, with 10 rows, iRow 10 selects Rows[9], and iRow 11 or 0 is
 			// rejected.
-			if (gridData.Rows.Count < iRow | iRow < 1)
+			if (gridData.Rows.Count < iRow || iRow < 1)
 			{
 				if (Debugger.IsAttached) Debugger.Break();
 				return;
@@ -1051,7 +1051,7 @@ namespace Calranex.Unity.Connection.CUDLI
  			    return;
             }
 
-            _currentCellString = (oSelectableItem).Value.ToString();
+            _currentCellString = oSelectableItem.Value.ToString();
             this.contextMenuGrid.Show(Cursor.Position.X,Cursor.Position.Y + 10);
         }
 
