@@ -707,21 +707,20 @@ namespace Calranex.Unity.Connection.CUDLI
 
 		private void GridTables_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Key values: 38 is Up, 40 is Down and 9 is Tab. Up and Down move the active row
-			// without selecting. Tab moves focus on to the next panel in the cycle tables,
-			// columns, data dictionary.
-			if (e.KeyValue == 38)
-			{//up
+			// Up and Down move the active row without selecting. Tab moves focus on to the next
+			// panel in the cycle tables, columns, data dictionary.
+			if (e.KeyCode == Keys.Up)
+			{
 				gridTables.PerformAction(UltraGridAction.AboveCell, false, false);
 				e.Handled = true;
 			}
-			else if (e.KeyValue == 40)
-			{//down
+			else if (e.KeyCode == Keys.Down)
+			{
 				gridTables.PerformAction(UltraGridAction.BelowCell, false, false);
 				e.Handled = true;
 			}
-			else if (e.KeyValue == 9)
-			{//tab
+			else if (e.KeyCode == Keys.Tab)
+			{
 				e.Handled = true;
 				gridColumns.Focus();
 			}
@@ -877,18 +876,18 @@ namespace Calranex.Unity.Connection.CUDLI
 
 		private void GridData_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyValue == 38)
-			{//up
+			if (e.KeyCode == Keys.Up)
+			{
 				gridData.PerformAction(UltraGridAction.AboveCell, false, false);
 				e.Handled = true;
 			}
-			else if (e.KeyValue == 40)
-			{//down
+			else if (e.KeyCode == Keys.Down)
+			{
 				gridData.PerformAction(UltraGridAction.BelowCell, false, false);
 				e.Handled = true;
 			}
-			else if (e.KeyValue == 9)
-			{//tab
+			else if (e.KeyCode == Keys.Tab)
+			{
 				e.Handled = true;
 				gridTables.Focus();
 			}
@@ -931,19 +930,19 @@ namespace Calranex.Unity.Connection.CUDLI
 
 		private void GridColumns_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyValue == 38)
-			{//up
+			if (e.KeyCode == Keys.Up)
+			{
 				gridColumns.PerformAction(UltraGridAction.AboveCell, false, false);
 				
 				e.Handled = true;
 			}
-			else if (e.KeyValue == 40)
-			{//down
+			else if (e.KeyCode == Keys.Down)
+			{
 				gridColumns.PerformAction(UltraGridAction.BelowCell, false, false);
 				e.Handled = true;
 			}
-			else if (e.KeyValue == 9)
-			{//tab
+			else if (e.KeyCode == Keys.Tab)
+			{
 				e.Handled = true;
 				tabTableInformation.Focus();
 			}

@@ -76,19 +76,19 @@ namespace Calranex.Unity.Connection.CUDLI
 
         private void GridStoredProcedures_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 38) // up
+            if (e.KeyCode == Keys.Up)
             {
                 gridStoredProcedures.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.AboveCell, false, false);
                 e.Handled = true;
                 return;
             }
-            if (e.KeyValue == 40) // down
+            if (e.KeyCode == Keys.Down)
             {
                 gridStoredProcedures.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.BelowCell, false, false);
                 e.Handled = true;
                 return;
             }
-            if (e.KeyValue == 9) // tab
+            if (e.KeyCode == Keys.Tab)
             {
                 e.Handled = true;
                 gridStoredProcedureParameters.Focus();
@@ -111,19 +111,19 @@ namespace Calranex.Unity.Connection.CUDLI
 
         private void GridStoredProcedureParameters_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 38) // up
+            if (e.KeyCode == Keys.Up)
             {
                 gridStoredProcedureParameters.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.AboveCell, false, false);
                 e.Handled = true;
                 return;
             }
-            if (e.KeyValue == 40) // down
+            if (e.KeyCode == Keys.Down)
             {
                 gridStoredProcedureParameters.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.BelowCell, false, false);
                 e.Handled = true;
                 return;
             }
-            if (e.KeyValue == 9) // tab
+            if (e.KeyCode == Keys.Tab)
             {
                 e.Handled = true;
                 tabDictionaryInfo.Focus();
