@@ -26,7 +26,7 @@ namespace Calranex.Unity.Connection.CUDLI
 		DataSet _dsMain = new DataSet();
         #region Form Objects
 
-		public int	OCurrentDatabaseType;
+		public DataDictionary.UniytDatabaseType OCurrentDatabaseType;
 
 		private static FrmMain _defaultInstance;
 
@@ -91,7 +91,7 @@ namespace Calranex.Unity.Connection.CUDLI
             statusVersion.Text = GlobalItems.oConnectionServer.UnityVersionString;
             
             statusDBName.Text = "DB=UnityDirDB";
-            OCurrentDatabaseType = 0;
+            OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityDirDB;
             GetTableNames();
 
 			// check if more than 1 mailstore is configured and if so then set corresponding enabled state on drop-downs
@@ -224,14 +224,14 @@ namespace Calranex.Unity.Connection.CUDLI
             gridTables.Rows[0].Selected = true;
         }
 
-        public int GetDatabaseTypeFromSelectedMenuItem()
+        public DataDictionary.UniytDatabaseType GetDatabaseTypeFromSelectedMenuItem()
         {
-            if (toolStripMain_Database_UnityDirDB.Checked == true) return 0;
-            if (toolStripMain_Database_UnityDynDB.Checked == true) return 1;
-            if (toolStripMain_Database_UnityRptDB.Checked == true) return 2;
-            // Any state not matched above falls through to 3, the mailbox type. That includes no
-            // item checked at all.
-            return 3;
+            if (toolStripMain_Database_UnityDirDB.Checked == true) return DataDictionary.UniytDatabaseType.UnityDirDB;
+            if (toolStripMain_Database_UnityDynDB.Checked == true) return DataDictionary.UniytDatabaseType.UnityDynDB;
+            if (toolStripMain_Database_UnityRptDB.Checked == true) return DataDictionary.UniytDatabaseType.UnityRptDB;
+            // Any state not matched above falls through to UnityMbxDB, the mailbox type. That
+            // includes no item checked at all.
+            return DataDictionary.UniytDatabaseType.UnityMbxDB;
         }
         #endregion
 
@@ -397,7 +397,7 @@ namespace Calranex.Unity.Connection.CUDLI
             GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityDirDB");
             this.GetTableNames();
             this.statusDBName.Text = "DB=UnityDirDB";
-            this.OCurrentDatabaseType = 0;
+            this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityDirDB;
             this.Cursor = Cursors.Default;
         }
 
@@ -409,7 +409,7 @@ namespace Calranex.Unity.Connection.CUDLI
             GlobalItems.oConnectionServer.ChangeActiveDatabase("UnitydynDB");
             this.GetTableNames();
             this.statusDBName.Text = "DB=UnityDynDB";
-            this.OCurrentDatabaseType = 1;
+            this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityDynDB;
             this.Cursor = Cursors.Default;
         }
 
@@ -421,7 +421,7 @@ namespace Calranex.Unity.Connection.CUDLI
             GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityMbxDB1");
             this.GetTableNames();
             this.statusDBName.Text = "DB=UnityMbxDB1";
-            this.OCurrentDatabaseType = 3;
+            this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityMbxDB;
             this.Cursor = Cursors.Default;
         }
 
@@ -430,13 +430,13 @@ namespace Calranex.Unity.Connection.CUDLI
 			this.Cursor = Cursors.WaitCursor;
             this.UncheckAllDbItems();
             // Every mailbox store after the first marks the first mailbox item as checked.
-            // GetDatabaseTypeFromSelectedMenuItem then returns 3 for all of them, and the data
-            // dictionary is looked up as a mailbox database.
+            // GetDatabaseTypeFromSelectedMenuItem then returns UnityMbxDB for all of them, and the
+            // data dictionary is looked up as a mailbox database.
             this.toolStripMain_Database_UnityMBXDB1.Checked = true;//minor hack
 			GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityMbxDB2");
 			this.GetTableNames();
 			this.statusDBName.Text = "DB=UnityMbxDB2";
-			this.OCurrentDatabaseType = 3;
+			this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityMbxDB;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -448,7 +448,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityMbxDB3");
 			this.GetTableNames();
 			this.statusDBName.Text = "DB=UnityMbxDB3";
-			this.OCurrentDatabaseType = 3;
+			this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityMbxDB;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -460,7 +460,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityMbxDB4");
 			this.GetTableNames();
 			this.statusDBName.Text = "DB=UnityMbxDB4";
-			this.OCurrentDatabaseType = 3;
+			this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityMbxDB;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -472,7 +472,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityMbxDB5");
 			this.GetTableNames();
 			this.statusDBName.Text = "DB=UnityMbxDB5";
-			this.OCurrentDatabaseType = 3;
+			this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityMbxDB;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -484,7 +484,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityMbxDB6");
 			this.GetTableNames();
 			this.statusDBName.Text = "DB=UnityMbxDB6";
-			this.OCurrentDatabaseType = 3;
+			this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityMbxDB;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -496,7 +496,7 @@ namespace Calranex.Unity.Connection.CUDLI
             GlobalItems.oConnectionServer.ChangeActiveDatabase("UnityRptDB");
             this.GetTableNames();
             this.statusDBName.Text = "DB=UnityRptDB";
-            this.OCurrentDatabaseType = 2;
+            this.OCurrentDatabaseType = DataDictionary.UniytDatabaseType.UnityRptDB;
             this.Cursor = Cursors.Default;
         }
 
@@ -701,7 +701,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			UpdateColumnGrid(gridTables.ActiveRow.Cells["tabname"].Value.ToString(), gridTables.ActiveRow.Cells["tabid"].Value.ToString());
 			UpdateDataGrid();
 
-			txtTableInfo.Text = DataDictionary.GetTableInfo((DataDictionary.UniytDatabaseType)GetDatabaseTypeFromSelectedMenuItem(), gridTables.ActiveRow.Cells["tabname"].Value.ToString());
+			txtTableInfo.Text = DataDictionary.GetTableInfo(GetDatabaseTypeFromSelectedMenuItem(), gridTables.ActiveRow.Cells["tabname"].Value.ToString());
 			RichTextControlExtensions.ColorizeRichText(ref txtTableInfo, Color.Blue, new[] { "Notes: ", "Description: " });
 		}
 
@@ -960,7 +960,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			if (0 > gridTables.ActiveRow.Index)
 				return;
 
-			txtColumnInfo.Text = DataDictionary.GetColumnInfo((DataDictionary.UniytDatabaseType)GetDatabaseTypeFromSelectedMenuItem(), gridTables.ActiveRow.Cells["tabname"].Value.ToString(), gridColumns.ActiveRow.Cells["colname"].Value.ToString());
+			txtColumnInfo.Text = DataDictionary.GetColumnInfo(GetDatabaseTypeFromSelectedMenuItem(), gridTables.ActiveRow.Cells["tabname"].Value.ToString(), gridColumns.ActiveRow.Cells["colname"].Value.ToString());
 			RichTextControlExtensions.ColorizeRichText(ref txtColumnInfo, Color.Blue, new[] { "Notes: ", "Description: ", "Value: ", "Data Type: ", "Length: ", "Type Name: ", "Values: ", "Name: " });
 			RichTextControlExtensions.ColorizeRichText(ref txtColumnInfo, Color.Red, new[] { "Custom Type Information: " });
 

@@ -201,7 +201,7 @@ namespace Calranex.Unity.Connection.CUDLI
 
       // Read on every activation so that completion follows whichever database the main window
       // currently has selected.
-      _currentDbType = (DataDictionary.UniytDatabaseType) FrmMain.Default.OCurrentDatabaseType;
+      _currentDbType = FrmMain.Default.OCurrentDatabaseType;
       statusDBName.Text = "DB=" + DataDictionary.GetDatabaseNameFromType(_currentDbType);
     }
 
