@@ -15,16 +15,12 @@ namespace Calranex.Unity.Connection.CUDLI
 {
 	public class FrmViewSource : Form
 	{
-
-		// Fields
 		private static FrmViewSource _defaultInstance;
 		private IContainer components;
 		public ScintillaNET.Scintilla scintillaSQL;
 		internal UltraGrid gridTables;
 		private SplitContainer splitContainer1;
 
-
-		// Methods
 		public FrmViewSource()
 		{
 			this.InitializeComponent();
@@ -62,10 +58,10 @@ namespace Calranex.Unity.Connection.CUDLI
 
 		public void GetViewNames()
 		{
-			DataSet tableNames = new DataSet();
+			DataSet tableNames;
 			// In LIKE, _ matches any single character, so 'vw_%' matches any name starting with
 			// "vw" plus at least one more character.
-			DbFetchResult result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select tabname, tabid from systables where tabname like 'vw_%' ORDER BY tabname", out tableNames, false, new object[0]);
+			DbFetchResult result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("select tabname, tabid from systables where tabname like 'vw_%' ORDER BY tabname", out tableNames, false);
 			if (!result.Successful)
 			{
 				if (Debugger.IsAttached)
@@ -127,8 +123,8 @@ namespace Calranex.Unity.Connection.CUDLI
 			this.splitContainer1.Name = "splitContainer1";
 			this.splitContainer1.Panel1.Controls.Add(this.gridTables);
 			this.splitContainer1.Panel2.Controls.Add(this.scintillaSQL);
-			this.splitContainer1.Size = new Size(0x300, 0x22e);
-			this.splitContainer1.SplitterDistance = 0x100;
+			this.splitContainer1.Size = new Size(768, 558);
+			this.splitContainer1.SplitterDistance = 256;
 			this.splitContainer1.TabIndex = 0;
 			appearance.BackColor = SystemColors.Window;
 			appearance.BorderColor = SystemColors.InactiveCaption;
@@ -184,7 +180,7 @@ namespace Calranex.Unity.Connection.CUDLI
 			this.gridTables.DisplayLayout.Override.HeaderAppearance = appearance10;
 			this.gridTables.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortMulti;
 			this.gridTables.DisplayLayout.Override.HeaderStyle = HeaderStyle.WindowsXPCommand;
-			appearance11.BackColor = Color.FromArgb(0xc0, 0xff, 0xff);
+			appearance11.BackColor = Color.FromArgb(192, 255, 255);
 			this.gridTables.DisplayLayout.Override.RowAlternateAppearance = appearance11;
 			appearance12.BackColor = SystemColors.Window;
 			appearance12.BorderColor = Color.Silver;
@@ -201,13 +197,13 @@ namespace Calranex.Unity.Connection.CUDLI
 			this.gridTables.Dock = DockStyle.Fill;
 			this.gridTables.Location = new Point(0, 0);
 			this.gridTables.Name = "gridTables";
-			this.gridTables.Size = new Size(0x100, 0x22e);
+			this.gridTables.Size = new Size(256, 558);
 			this.gridTables.TabIndex = 15;
 			this.gridTables.Text = "UltraGrid5";
 			this.gridTables.AfterRowActivate += new EventHandler(this.GridTables_AfterRowActivate);
 			this.scintillaSQL.AutoComplete.IsCaseSensitive = false;
 			this.scintillaSQL.AutoComplete.ListString = "";
-			this.scintillaSQL.AutoComplete.MaxHeight = 0x10;
+			this.scintillaSQL.AutoComplete.MaxHeight = 16;
 			this.scintillaSQL.ConfigurationManager.Language = "mssql";
 			this.scintillaSQL.Dock = DockStyle.Fill;
 			this.scintillaSQL.ForeColor = SystemColors.ActiveCaptionText;
@@ -224,13 +220,13 @@ namespace Calranex.Unity.Connection.CUDLI
 			this.scintillaSQL.MatchBraces = false;
 			this.scintillaSQL.Name = "scintillaSQL";
 			this.scintillaSQL.Scrolling.ScrollBars = ScrollBars.Vertical;
-			this.scintillaSQL.Size = new Size(0x1fc, 0x22e);
+			this.scintillaSQL.Size = new Size(508, 558);
 			this.scintillaSQL.Styles.BraceBad.ForeColor = Color.Red;
 			this.scintillaSQL.Styles.Default.BackColor = SystemColors.Window;
-			this.scintillaSQL.TabIndex = 0x19;
+			this.scintillaSQL.TabIndex = 25;
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new Size(0x300, 0x22e);
+			this.ClientSize = new Size(768, 558);
 			base.Controls.Add(this.splitContainer1);
 			this.Icon = (Icon) resources.GetObject("$this.Icon");
 			base.Name = "FrmViewSource";
@@ -247,8 +243,8 @@ namespace Calranex.Unity.Connection.CUDLI
 
 		private void LoadTableNamesIntoScintilla()
 		{
-			DataTable dt = new DataTable();
-			DbFetchResult result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataTableBlocking("select tabname, tabid from systables where tabname like 'tbl_%' OR tabname like 'vw_%' ORDER BY tabname", out dt, false, new object[0]);
+			DataTable dt;
+			DbFetchResult result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataTableBlocking("select tabname, tabid from systables where tabname like 'tbl_%' OR tabname like 'vw_%' ORDER BY tabname", out dt, false);
 			if (!result.Successful)
 			{
 				if (Debugger.IsAttached)
@@ -260,9 +256,9 @@ namespace Calranex.Unity.Connection.CUDLI
 			else
 			{
 				string keywords = "";
-				foreach (object rowObject in dt.Rows)
+				foreach (DataRow row in dt.Rows)
 				{
-					string tableNameScintilla = ((DataRow) rowObject)[0].ToString().Trim().ToLower();
+					string tableNameScintilla = row[0].ToString().Trim().ToLower();
 					keywords = keywords + tableNameScintilla + " ";
 				}
 				// Keyword set 2 gets a space-separated list of trimmed, lowercase names, e.g.
@@ -277,8 +273,8 @@ namespace Calranex.Unity.Connection.CUDLI
 			this.scintillaSQL.IsReadOnly = false;
 			this.scintillaSQL.Text = "";
 			this.scintillaSQL.IsReadOnly = true;
-			DataTable viewData = new DataTable();
-			DbFetchResult result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataTableBlocking("SELECT ViewText from sysviews WHERE sysviews.tabid=? ORDER BY SeqNo", out viewData, false, new object[] { pTableId });
+			DataTable viewData;
+			DbFetchResult result = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataTableBlocking("SELECT ViewText from sysviews WHERE sysviews.tabid=? ORDER BY SeqNo", out viewData, false, pTableId);
 			if (!result.Successful)
 			{
 				Calranex.Utility.Logger.Log("(error) fetching view data in UpdateViewSource on FrmViewSource.cs:" + result.ToString(), true, true, false, false, false, false, false);
