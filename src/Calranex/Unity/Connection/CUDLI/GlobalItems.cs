@@ -39,7 +39,7 @@ namespace Calranex.Unity.Connection.CUDLI
 				FrmQueryBuilder.Default.Close();
 				FrmAboutBox.Default.Close();
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
 			}
 			// Environment.Exit ends the process here, so the return below is never reached; only
@@ -52,16 +52,16 @@ namespace Calranex.Unity.Connection.CUDLI
 		{
 			WindowsFormsApplicationBase windowsFormsApplicationBase = new WindowsFormsApplicationBase();
 			// The help page path is fixed relative to the executable's directory.
-			string text = windowsFormsApplicationBase.Info.DirectoryPath + "\\Help\\CUDLI.htm";
-			if (File.Exists(text))
+			string helpFilePath = windowsFormsApplicationBase.Info.DirectoryPath + "\\Help\\CUDLI.htm";
+			if (File.Exists(helpFilePath))
 			{
 				try
 				{
-					Process.Start(text);
+					Process.Start(helpFilePath);
 				}
 				catch (Exception ex)
 				{
-					MessageBox.Show("Error launching help file: " + text);
+					MessageBox.Show("Error launching help file: " + helpFilePath);
 				}
 			}
 			else

@@ -26,7 +26,7 @@ namespace Calranex.Unity.Connection.CUDLI
         {
             // wParam 0 turns redrawing off, and the control stays frozen until UnlockDrawing is
             // called, so every lock needs a matching unlock.
-            SendMessage(handle, System.Convert.ToInt32(WM_SETREDRAW), 0, 0);
+            SendMessage(handle, WM_SETREDRAW, 0, 0);
         }
 
         // Method to unlock the drawing of a control
@@ -34,14 +34,14 @@ namespace Calranex.Unity.Connection.CUDLI
         {
             // wParam 1 turns redrawing back on. Changes made while the control was locked show on
             // its next repaint.
-            SendMessage(handle, System.Convert.ToInt32(WM_SETREDRAW), 1, 0);
+            SendMessage(handle, WM_SETREDRAW, 1, 0);
         }
 
         // Method to get the first visible line of a control
         public static long lGetTopLine(nint Handle)
         {
             // The result is the zero-based index of the line at the top of the view.
-            return SendMessage(Handle, System.Convert.ToInt32(EM_GETFIRSTVISIBLELINE), 0, 0);
+            return SendMessage(Handle, EM_GETFIRSTVISIBLELINE, 0, 0);
         }
 
         // Method to go to a specific line in a control
@@ -57,9 +57,9 @@ namespace Calranex.Unity.Connection.CUDLI
                 long currTopLine;
 
                 // Get the total number of lines in the control
-                lcount = SendMessage(Handle, System.Convert.ToInt32(EM_GETLINECOUNT), 0, 0);
+                lcount = SendMessage(Handle, EM_GETLINECOUNT, 0, 0);
                 // Get the first visible line in the control
-                currTopLine = SendMessage(Handle, System.Convert.ToInt32(EM_GETFIRSTVISIBLELINE), 0, 0);
+                currTopLine = SendMessage(Handle, EM_GETFIRSTVISIBLELINE, 0, 0);
 
                 // If the line number is greater than the total number of lines, set it to the last line
                 if (LineNo > lcount)
@@ -69,7 +69,7 @@ namespace Calranex.Unity.Connection.CUDLI
                 }
 
                 // Scroll to the specified line
-                SendMessage(Handle, System.Convert.ToInt32(EM_LINESCROLL), 0, System.Convert.ToInt32(LineNo - currTopLine));
+                SendMessage(Handle, EM_LINESCROLL, 0, System.Convert.ToInt32(LineNo - currTopLine));
             }
             catch
             {
