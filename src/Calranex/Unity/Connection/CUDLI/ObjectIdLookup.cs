@@ -231,8 +231,8 @@ namespace Calranex.Unity.Connection.CUDLI
                 return returnString;
             }
             // The number of characters after the underscore. For "vw_COS", 6 - 3 = 3.
-            var tableName = pTableName.Length - iPos;
-            var bareTableName = pTableName.Substring(iPos, tableName);
+            var bareTableNameLength = pTableName.Length - iPos;
+            var bareTableName = pTableName.Substring(iPos, bareTableNameLength);
             // if we don't understand the table name, lets just return the tablename itself... this isn't normal, but if we don't understand something
             // at least then we'll see some sort of indicator in the results column of data that is odd...
             returnString = pTableName;
@@ -808,11 +808,11 @@ namespace Calranex.Unity.Connection.CUDLI
                     // the result.
                     if (mGreetingIndex <= 0)
                         break;
-                    var uesGreetingType = pObjectId.Substring(mGreetingIndex, pObjectId.Length - mGreetingIndex);
+                    var greetingType = pObjectId.Substring(mGreetingIndex, pObjectId.Length - mGreetingIndex);
                     pObjectId = pObjectId.Substring(0, mGreetingIndex - 1);
                     // The greeting is found by the pair handler ID and greeting type, not by an
                     // ObjectID.
-                    rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT AfterGreeting_Action, AfterGreeting_TargetConversation from vw_Greeting WHERE CallHandlerObjectID='" + pObjectId + "' AND GreetingType='" + uesGreetingType + "'", out rData);
+                    rResult = GlobalItems.oConnectionServer.DatabaseFunctions.FillDataSetBlocking("SELECT AfterGreeting_Action, AfterGreeting_TargetConversation from vw_Greeting WHERE CallHandlerObjectID='" + pObjectId + "' AND GreetingType='" + greetingType + "'", out rData);
                     if (!rResult.Successful || rData.Tables[0].Rows.Count == 0)
                     {
                         returnString = "(error) could not find Greeting for this ObjectID and Greeting type pair";
