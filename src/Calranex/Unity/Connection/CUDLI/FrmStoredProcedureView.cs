@@ -204,7 +204,6 @@ namespace Calranex.Unity.Connection.CUDLI
 
         private void UpdateParamList(string pProcedureId)
         {
-            int lParamStart;
             int lParamEnd;
             int lParenthCount = 1;
             int lFunctionEnd;
@@ -244,9 +243,9 @@ namespace Calranex.Unity.Connection.CUDLI
             // ends at Length - 1.
             for (lParamEnd = procIndex + 1; lParamEnd < procBody.Length - 1; lParamEnd++)
             {
-                if (procBody[lParamEnd].ToString().Equals("("))
+                if (procBody[lParamEnd] == '(')
                     lParenthCount += 1;
-                else if (procBody[lParamEnd].ToString().Equals(")"))
+                else if (procBody[lParamEnd] == ')')
                     lParenthCount -= 1;
 
                 if (lParenthCount == 0)
@@ -381,7 +380,7 @@ namespace Calranex.Unity.Connection.CUDLI
         {
             components = new System.ComponentModel.Container();
             var appearance12 = new Infragistics.Win.Appearance();
-            var _Grid_StoredProcedures_DisplayLayout_GroupByBox_Appearance = new Infragistics.Win.Appearance();
+            var appearance1 = new Infragistics.Win.Appearance();
             var appearance2 = new Infragistics.Win.Appearance();
             var appearance3 = new Infragistics.Win.Appearance();
             var appearance4 = new Infragistics.Win.Appearance();
@@ -415,10 +414,10 @@ namespace Calranex.Unity.Connection.CUDLI
             var ultraDataColumn2 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("Required");
             var ultraTab3 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             var ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
-            var _Frm_StoredProcedureView_Unpinned_Tab_Area_UltraDockManager_DockArea0 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedLeft, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"));
-            var _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane0 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("1cfc1967-29d4-485d-9b76-8db7704e8b15"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
-            var _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("0ebadb60-d30f-4ebd-9721-245492fe7f3f"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
-            var _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane2 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("4061d5eb-216e-4cae-8665-72a1c42e0786"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
+            var dockAreaPane1 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedLeft, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"));
+            var dockableControlPane1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("1cfc1967-29d4-485d-9b76-8db7704e8b15"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
+            var dockableControlPane2 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("0ebadb60-d30f-4ebd-9721-245492fe7f3f"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
+            var dockableControlPane3 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("4061d5eb-216e-4cae-8665-72a1c42e0786"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmStoredProcedureView));
             UltraTabPageControl_TableInfoTab = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             txtProcedureInfo = new System.Windows.Forms.RichTextBox();
@@ -555,11 +554,11 @@ namespace Calranex.Unity.Connection.CUDLI
             gridStoredProcedures.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ExtendLastColumn;
             gridStoredProcedures.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
             gridStoredProcedures.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
-            _Grid_StoredProcedures_DisplayLayout_GroupByBox_Appearance.BackColor = System.Drawing.SystemColors.ActiveBorder;
-            _Grid_StoredProcedures_DisplayLayout_GroupByBox_Appearance.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            _Grid_StoredProcedures_DisplayLayout_GroupByBox_Appearance.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
-            _Grid_StoredProcedures_DisplayLayout_GroupByBox_Appearance.BorderColor = System.Drawing.SystemColors.Window;
-            gridStoredProcedures.DisplayLayout.GroupByBox.Appearance = _Grid_StoredProcedures_DisplayLayout_GroupByBox_Appearance;
+            appearance1.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance1.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance1.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance1.BorderColor = System.Drawing.SystemColors.Window;
+            gridStoredProcedures.DisplayLayout.GroupByBox.Appearance = appearance1;
             appearance2.ForeColor = System.Drawing.SystemColors.GrayText;
             gridStoredProcedures.DisplayLayout.GroupByBox.BandLabelAppearance = appearance2;
             gridStoredProcedures.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
@@ -799,27 +798,27 @@ namespace Calranex.Unity.Connection.CUDLI
             // ultraDockManager_frmStoredProcedureView
             // 
             ultraDockManager_frmStoredProcedureView.CaptionStyle = Infragistics.Win.UltraWinDock.CaptionStyle.None;
-            _Frm_StoredProcedureView_Unpinned_Tab_Area_UltraDockManager_DockArea0.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.HorizontalSplit;
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane0.Control = gridStoredProcedures;
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane0.OriginalControlBounds = new System.Drawing.Rectangle(31, 187, 312, 177);
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane0.Size = new System.Drawing.Size(87, 100);
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane0.Text = "Stored Procedures";
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane1.Control = gridStoredProcedureParameters;
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane1.OriginalControlBounds = new System.Drawing.Rectangle(349, 187, 312, 177);
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane1.Size = new System.Drawing.Size(113, 100);
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane1.Text = "Parameters";
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane2.Control = tabDictionaryInfo;
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane2.OriginalControlBounds = new System.Drawing.Rectangle(667, 187, 311, 177);
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane2.Size = new System.Drawing.Size(100, 100);
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane2.Text = "Data Dictionary ";
-            _Frm_StoredProcedureView_Unpinned_Tab_Area_UltraDockManager_DockArea0.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane0,
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane1,
-            _Frm_StoredProcedures_Unpinned_Tab_Area_UltraDockManager_ControlPane2});
-            _Frm_StoredProcedureView_Unpinned_Tab_Area_UltraDockManager_DockArea0.Size = new System.Drawing.Size(1078, 566);
-            _Frm_StoredProcedureView_Unpinned_Tab_Area_UltraDockManager_DockArea0.UnfilledSize = new System.Drawing.Size(990, 299);
+            dockAreaPane1.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.HorizontalSplit;
+            dockableControlPane1.Control = gridStoredProcedures;
+            dockableControlPane1.OriginalControlBounds = new System.Drawing.Rectangle(31, 187, 312, 177);
+            dockableControlPane1.Size = new System.Drawing.Size(87, 100);
+            dockableControlPane1.Text = "Stored Procedures";
+            dockableControlPane2.Control = gridStoredProcedureParameters;
+            dockableControlPane2.OriginalControlBounds = new System.Drawing.Rectangle(349, 187, 312, 177);
+            dockableControlPane2.Size = new System.Drawing.Size(113, 100);
+            dockableControlPane2.Text = "Parameters";
+            dockableControlPane3.Control = tabDictionaryInfo;
+            dockableControlPane3.OriginalControlBounds = new System.Drawing.Rectangle(667, 187, 311, 177);
+            dockableControlPane3.Size = new System.Drawing.Size(100, 100);
+            dockableControlPane3.Text = "Data Dictionary ";
+            dockAreaPane1.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
+            dockableControlPane1,
+            dockableControlPane2,
+            dockableControlPane3});
+            dockAreaPane1.Size = new System.Drawing.Size(1078, 566);
+            dockAreaPane1.UnfilledSize = new System.Drawing.Size(990, 299);
             ultraDockManager_frmStoredProcedureView.DockAreas.AddRange(new Infragistics.Win.UltraWinDock.DockAreaPane[] {
-            _Frm_StoredProcedureView_Unpinned_Tab_Area_UltraDockManager_DockArea0});
+            dockAreaPane1});
             ultraDockManager_frmStoredProcedureView.HostControl = this;
             ultraDockManager_frmStoredProcedureView.LayoutStyle = Infragistics.Win.UltraWinDock.DockAreaLayoutStyle.FillContainer;
             ultraDockManager_frmStoredProcedureView.ShowCloseButton = false;
