@@ -14,7 +14,7 @@ using static CUDLI.Tests.TestHelp;
 
 namespace CUDLI.Tests
 {
-	/// <summary>The main window's jobs (2-9, 16, 17) and the rules they rest on (CSV, 100-row limit, ObjectIdLookup).</summary>
+	/// <summary>The main window's jobs and the rules they rest on (CSV, 100-row limit, ObjectIdLookup).</summary>
 	public class MainWindowTests
 	{
 		private static readonly string NL = Environment.NewLine;
@@ -71,7 +71,7 @@ namespace CUDLI.Tests
 		#region jobs
 
 		[Fact]
-		public void Job2_Browse_ChoosingATableFillsColumnsDataAndInfo_FilterRowArrowKeysAndTab()
+		public void Browse_ChoosingATableFillsColumnsDataAndInfo_FilterRowArrowKeysAndTab()
 		{
 			Ui.Run(() =>
 			{
@@ -117,7 +117,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job3_ColumnInfo_ChoosingAColumnShowsItsDictionaryTextAndScrollsTheDataGridToIt()
+		public void ColumnInfo_ChoosingAColumnShowsItsDictionaryTextAndScrollsTheDataGridToIt()
 		{
 			Ui.Run(() =>
 			{
@@ -139,7 +139,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job4_SwitchDatabase_MenuReloadsTableListAndStatus_SecondMailboxStoreHasItsItem()
+		public void SwitchDatabase_MenuReloadsTableListAndStatus_SecondMailboxStoreHasItsItem()
 		{
 			Ui.Run(() =>
 			{
@@ -173,7 +173,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job5_LimitAndShowAll_OptionsMenuSetsStatusText_LimitLabelBlinksThenStays()
+		public void LimitAndShowAll_OptionsMenuSetsStatusText_LimitLabelBlinksThenStays()
 		{
 			Ui.Run(() =>
 			{
@@ -217,7 +217,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job6_DataGridFilter_HeaderFilterHidesRowsAndStatusShowsVisibleRows()
+		public void DataGridFilter_HeaderFilterHidesRowsAndStatusShowsVisibleRows()
 		{
 			Ui.Run(() =>
 			{
@@ -240,7 +240,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job7_CsvExport_EntireGridAndVisibleRowsOnly_HandsTheFolderToTheShell()
+		public void CsvExport_EntireGridAndVisibleRowsOnly_HandsTheFolderToTheShell()
 		{
 			UseStandInShell();
 			Ui.Run(() =>
@@ -276,7 +276,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job8_GridContextMenu_RightClickThenCopyCellCopyRowAndSearchForCellValue()
+		public void GridContextMenu_RightClickThenCopyCellCopyRowAndSearchForCellValue()
 		{
 			Ui.Run(() =>
 			{
@@ -321,7 +321,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job9_Tooltips_DateTimeCellShowsLocalTime_ObjectIdCellShowsWhatItPointsAt()
+		public void Tooltips_DateTimeCellShowsLocalTime_ObjectIdCellShowsWhatItPointsAt()
 		{
 			Ui.Run(() =>
 			{
@@ -352,7 +352,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job16_KeepAlive_TimerTickRunsTheCountQueryOnlyWhileAttached()
+		public void KeepAlive_TimerTickRunsTheCountQueryOnlyWhileAttached()
 		{
 			Ui.Run(() =>
 			{
@@ -380,7 +380,7 @@ namespace CUDLI.Tests
 		}
 
 		[Fact]
-		public void Job17_Exit_AnsweringNoKeepsTheWindow_PositionSizeAndDockLayoutAreSavedAndRestored()
+		public void Exit_AnsweringNoKeepsTheWindow_PositionSizeAndDockLayoutAreSavedAndRestored()
 		{
 			Ui.Run(() =>
 			{

@@ -12,13 +12,13 @@ using static CUDLI.Tests.TestHelp;
 
 namespace CUDLI.Tests
 {
-	/// <summary>Jobs 10-15: search, query builder, stored procedures, view source, help, log.</summary>
+	/// <summary>The tool windows' jobs: search, query builder, stored procedures, view source, help, log.</summary>
 	public class ToolWindowTests
 	{
 		private const string JohnSmith = "5f4203c3-fdb1-440b-b746-fe798cc76dce";
 		private const string HeadquartersLocation = "57454572-0f81-4040-8e0d-3e84c29b8b62";
 
-		#region Job 10: search
+		#region Search
 
 		[Fact]
 		public void Search_ListsMatchesInThePane_AndAResultGoesToTableColumnAndRow()
@@ -57,7 +57,7 @@ namespace CUDLI.Tests
 
 		#endregion
 
-		#region Job 11: query builder
+		#region Query builder
 
 		private static FrmQueryBuilder OpenQueryBuilder()
 		{
@@ -248,7 +248,7 @@ namespace CUDLI.Tests
 
 		#endregion
 
-		#region Job 12: stored procedures
+		#region Stored procedures
 
 		private static FrmStoredProcedureView OpenStoredProcedures()
 		{
@@ -368,7 +368,7 @@ namespace CUDLI.Tests
 
 		#endregion
 
-		#region Job 13: database view source
+		#region Database view source
 
 		[Fact]
 		public void ViewSource_ListsTheViews_AndShowsEachOnesSource()
@@ -432,7 +432,7 @@ namespace CUDLI.Tests
 
 		#endregion
 
-		#region Job 14: help, about, version check
+		#region Help, about, version check
 
 		[Fact]
 		public void Help_FindsTheHelpPage_AndHandsItToTheShell()
@@ -486,7 +486,7 @@ namespace CUDLI.Tests
 
 		#endregion
 
-		#region Job 15: log
+		#region Log
 
 		[Fact]
 		public void Log_HoldsTheErrorOfAFailedQuery()
