@@ -349,13 +349,13 @@ namespace Calranex.Unity.Connection.CUDLI
         #endregion
 
         #region Auto Generated windows crap
-        internal Infragistics.Win.UltraWinTabControl.UltraTabPageControl UltraTabPageControl_TableInfoTab;
-        internal System.Windows.Forms.StatusStrip statusStrip_frmMain;
+        internal Infragistics.Win.UltraWinTabControl.UltraTabPageControl UltraTabPageControl_ProcedureInfoTab;
+        internal System.Windows.Forms.StatusStrip statusStrip_frmStoredProcedureView;
         internal System.Windows.Forms.ToolStripStatusLabel statusServerName;
         internal System.Windows.Forms.ToolStripStatusLabel statusDBName;
         internal Infragistics.Win.UltraWinTabControl.UltraTabControl tabDictionaryInfo;
         internal System.Windows.Forms.RichTextBox txtProcedureInfo;
-        internal Infragistics.Win.UltraWinTabControl.UltraTabPageControl UltraTabPageControl_ColumnInfoTab;
+        internal Infragistics.Win.UltraWinTabControl.UltraTabPageControl UltraTabPageControl_ParameterInfoTab;
         internal System.Windows.Forms.RichTextBox txtParameterInfo;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         internal Infragistics.Win.UltraWinGrid.UltraGrid gridStoredProcedureParameters;
@@ -419,19 +419,19 @@ namespace Calranex.Unity.Connection.CUDLI
             var dockableControlPane2 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("0ebadb60-d30f-4ebd-9721-245492fe7f3f"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
             var dockableControlPane3 = new Infragistics.Win.UltraWinDock.DockableControlPane(new Guid("4061d5eb-216e-4cae-8665-72a1c42e0786"), new Guid("00000000-0000-0000-0000-000000000000"), -1, new Guid("c674e3cd-c388-4623-a881-ce481819c23f"), -1);
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmStoredProcedureView));
-            UltraTabPageControl_TableInfoTab = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            UltraTabPageControl_ProcedureInfoTab = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             txtProcedureInfo = new System.Windows.Forms.RichTextBox();
             buttonClose = new System.Windows.Forms.Button();
             buttonExecutProc = new System.Windows.Forms.Button();
             buttonViewSource = new System.Windows.Forms.Button();
-            UltraTabPageControl_ColumnInfoTab = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            UltraTabPageControl_ParameterInfoTab = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             txtParameterInfo = new System.Windows.Forms.RichTextBox();
             gridStoredProcedures = new Infragistics.Win.UltraWinGrid.UltraGrid();
             gridStoredProcedureParameters = new Infragistics.Win.UltraWinGrid.UltraGrid();
             ultraDataSourceParams = new Infragistics.Win.UltraWinDataSource.UltraDataSource(components);
             tabDictionaryInfo = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
             ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
-            statusStrip_frmMain = new System.Windows.Forms.StatusStrip();
+            statusStrip_frmStoredProcedureView = new System.Windows.Forms.StatusStrip();
             statusServerName = new System.Windows.Forms.ToolStripStatusLabel();
             statusDBName = new System.Windows.Forms.ToolStripStatusLabel();
             ultraDockManager_frmStoredProcedureView = new Infragistics.Win.UltraWinDock.UltraDockManager(components);
@@ -445,15 +445,15 @@ namespace Calranex.Unity.Connection.CUDLI
             dockableWindow2 = new Infragistics.Win.UltraWinDock.DockableWindow();
             dockableWindow1 = new Infragistics.Win.UltraWinDock.DockableWindow();
             statusProcCount = new System.Windows.Forms.ToolStripStatusLabel();
-            UltraTabPageControl_TableInfoTab.SuspendLayout();
-            UltraTabPageControl_ColumnInfoTab.SuspendLayout();
+            UltraTabPageControl_ProcedureInfoTab.SuspendLayout();
+            UltraTabPageControl_ParameterInfoTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)gridStoredProcedures).BeginInit();
             ((System.ComponentModel.ISupportInitialize)gridStoredProcedureParameters).BeginInit();
             ((System.ComponentModel.ISupportInitialize)ultraDataSourceParams).BeginInit();
             ((System.ComponentModel.ISupportInitialize)tabDictionaryInfo).BeginInit();
             tabDictionaryInfo.SuspendLayout();
             ultraTabSharedControlsPage1.SuspendLayout();
-            statusStrip_frmMain.SuspendLayout();
+            statusStrip_frmStoredProcedureView.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)ultraDockManager_frmStoredProcedureView).BeginInit();
             windowDockingArea1.SuspendLayout();
             dockableWindow3.SuspendLayout();
@@ -461,15 +461,15 @@ namespace Calranex.Unity.Connection.CUDLI
             dockableWindow1.SuspendLayout();
             SuspendLayout();
             // 
-            // UltraTabPageControl_TableInfoTab
+            // UltraTabPageControl_ProcedureInfoTab
             // 
-            UltraTabPageControl_TableInfoTab.Controls.Add(txtProcedureInfo);
-            UltraTabPageControl_TableInfoTab.Controls.Add(buttonClose);
-            UltraTabPageControl_TableInfoTab.Controls.Add(buttonExecutProc);
-            UltraTabPageControl_TableInfoTab.Controls.Add(buttonViewSource);
-            UltraTabPageControl_TableInfoTab.Location = new System.Drawing.Point(1, 23);
-            UltraTabPageControl_TableInfoTab.Name = "UltraTabPageControl_TableInfoTab";
-            UltraTabPageControl_TableInfoTab.Size = new System.Drawing.Size(351, 520);
+            UltraTabPageControl_ProcedureInfoTab.Controls.Add(txtProcedureInfo);
+            UltraTabPageControl_ProcedureInfoTab.Controls.Add(buttonClose);
+            UltraTabPageControl_ProcedureInfoTab.Controls.Add(buttonExecutProc);
+            UltraTabPageControl_ProcedureInfoTab.Controls.Add(buttonViewSource);
+            UltraTabPageControl_ProcedureInfoTab.Location = new System.Drawing.Point(1, 23);
+            UltraTabPageControl_ProcedureInfoTab.Name = "UltraTabPageControl_ProcedureInfoTab";
+            UltraTabPageControl_ProcedureInfoTab.Size = new System.Drawing.Size(351, 520);
             // 
             // txtProcedureInfo
             // 
@@ -526,12 +526,12 @@ namespace Calranex.Unity.Connection.CUDLI
             buttonViewSource.UseVisualStyleBackColor = true;
             buttonViewSource.Click += ButtonViewSource_Click;
             // 
-            // UltraTabPageControl_ColumnInfoTab
+            // UltraTabPageControl_ParameterInfoTab
             // 
-            UltraTabPageControl_ColumnInfoTab.Controls.Add(txtParameterInfo);
-            UltraTabPageControl_ColumnInfoTab.Location = new System.Drawing.Point(-10000, -10000);
-            UltraTabPageControl_ColumnInfoTab.Name = "UltraTabPageControl_ColumnInfoTab";
-            UltraTabPageControl_ColumnInfoTab.Size = new System.Drawing.Size(351, 520);
+            UltraTabPageControl_ParameterInfoTab.Controls.Add(txtParameterInfo);
+            UltraTabPageControl_ParameterInfoTab.Location = new System.Drawing.Point(-10000, -10000);
+            UltraTabPageControl_ParameterInfoTab.Name = "UltraTabPageControl_ParameterInfoTab";
+            UltraTabPageControl_ParameterInfoTab.Size = new System.Drawing.Size(351, 520);
             // 
             // txtParameterInfo
             // 
@@ -739,8 +739,8 @@ namespace Calranex.Unity.Connection.CUDLI
             tabDictionaryInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                             | System.Windows.Forms.AnchorStyles.Left)
                             | System.Windows.Forms.AnchorStyles.Right)));
-            tabDictionaryInfo.Controls.Add(UltraTabPageControl_TableInfoTab);
-            tabDictionaryInfo.Controls.Add(UltraTabPageControl_ColumnInfoTab);
+            tabDictionaryInfo.Controls.Add(UltraTabPageControl_ProcedureInfoTab);
+            tabDictionaryInfo.Controls.Add(UltraTabPageControl_ParameterInfoTab);
             tabDictionaryInfo.Controls.Add(ultraTabSharedControlsPage1);
             tabDictionaryInfo.Location = new System.Drawing.Point(0, 20);
             tabDictionaryInfo.Name = "tabDictionaryInfo";
@@ -751,9 +751,9 @@ namespace Calranex.Unity.Connection.CUDLI
             tabDictionaryInfo.SharedControlsPage = ultraTabSharedControlsPage1;
             tabDictionaryInfo.Size = new System.Drawing.Size(355, 546);
             tabDictionaryInfo.TabIndex = 2;
-            ultraTab3.TabPage = UltraTabPageControl_TableInfoTab;
+            ultraTab3.TabPage = UltraTabPageControl_ProcedureInfoTab;
             ultraTab3.Text = "Stored Proc Info";
-            ultraTab1.TabPage = UltraTabPageControl_ColumnInfoTab;
+            ultraTab1.TabPage = UltraTabPageControl_ParameterInfoTab;
             ultraTab1.Text = "Parameter Info";
             tabDictionaryInfo.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab3,
@@ -768,17 +768,17 @@ namespace Calranex.Unity.Connection.CUDLI
             ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
             ultraTabSharedControlsPage1.Size = new System.Drawing.Size(351, 520);
             // 
-            // statusStrip_frmMain
+            // statusStrip_frmStoredProcedureView
             // 
-            statusStrip_frmMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            statusStrip_frmStoredProcedureView.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             statusServerName,
             statusDBName,
             statusProcCount});
-            statusStrip_frmMain.Location = new System.Drawing.Point(0, 566);
-            statusStrip_frmMain.Name = "statusStrip_frmMain";
-            statusStrip_frmMain.Size = new System.Drawing.Size(1078, 22);
-            statusStrip_frmMain.TabIndex = 7;
-            statusStrip_frmMain.Text = "StatusStrip1";
+            statusStrip_frmStoredProcedureView.Location = new System.Drawing.Point(0, 566);
+            statusStrip_frmStoredProcedureView.Name = "statusStrip_frmStoredProcedureView";
+            statusStrip_frmStoredProcedureView.Size = new System.Drawing.Size(1078, 22);
+            statusStrip_frmStoredProcedureView.TabIndex = 7;
+            statusStrip_frmStoredProcedureView.Text = "StatusStrip1";
             // 
             // statusServerName
             // 
@@ -940,22 +940,22 @@ namespace Calranex.Unity.Connection.CUDLI
             Controls.Add(_frmStoredProcedureViewUnpinnedTabAreaBottom);
             Controls.Add(_frmStoredProcedureViewUnpinnedTabAreaRight);
             Controls.Add(windowDockingArea1);
-            Controls.Add(statusStrip_frmMain);
+            Controls.Add(statusStrip_frmStoredProcedureView);
             Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             MinimumSize = new System.Drawing.Size(992, 377);
             Name = "FrmStoredProcedureView";
             Text = "Connection Stored Procedures";
             Load += FrmStoredProcedureView_Load;
-            UltraTabPageControl_TableInfoTab.ResumeLayout(false);
-            UltraTabPageControl_ColumnInfoTab.ResumeLayout(false);
+            UltraTabPageControl_ProcedureInfoTab.ResumeLayout(false);
+            UltraTabPageControl_ParameterInfoTab.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)gridStoredProcedures).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridStoredProcedureParameters).EndInit();
             ((System.ComponentModel.ISupportInitialize)ultraDataSourceParams).EndInit();
             ((System.ComponentModel.ISupportInitialize)tabDictionaryInfo).EndInit();
             tabDictionaryInfo.ResumeLayout(false);
             ultraTabSharedControlsPage1.ResumeLayout(false);
-            statusStrip_frmMain.ResumeLayout(false);
-            statusStrip_frmMain.PerformLayout();
+            statusStrip_frmStoredProcedureView.ResumeLayout(false);
+            statusStrip_frmStoredProcedureView.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)ultraDockManager_frmStoredProcedureView).EndInit();
             windowDockingArea1.ResumeLayout(false);
             dockableWindow3.ResumeLayout(false);

@@ -10,7 +10,7 @@ namespace Calranex.Unity.Connection.CUDLI
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        internal StatusStrip StatusStrip_frmQueryBuilder;
+        internal StatusStrip StatusStrip_frmStoredProceduresViewCode;
         internal ToolStripStatusLabel statusServerName;
         internal ToolStripStatusLabel statusDBName;
         private MenuStrip menuStrip1;
@@ -41,7 +41,7 @@ namespace Calranex.Unity.Connection.CUDLI
         private void InitializeComponent()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmStoredProceduresViewCode));
-            this.StatusStrip_frmQueryBuilder = new System.Windows.Forms.StatusStrip();
+            this.StatusStrip_frmStoredProceduresViewCode = new System.Windows.Forms.StatusStrip();
             this.statusServerName = new System.Windows.Forms.ToolStripStatusLabel();
             this.statusDBName = new System.Windows.Forms.ToolStripStatusLabel();
             this.statusProcName = new System.Windows.Forms.ToolStripStatusLabel();
@@ -51,23 +51,23 @@ namespace Calranex.Unity.Connection.CUDLI
             this.panel1 = new System.Windows.Forms.Panel();
             this.scintillaSQL = new ScintillaNET.Scintilla();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.StatusStrip_frmQueryBuilder.SuspendLayout();
+            this.StatusStrip_frmStoredProceduresViewCode.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.scintillaSQL)).BeginInit();
             this.SuspendLayout();
             // 
-            // StatusStrip_frmQueryBuilder
+            // StatusStrip_frmStoredProceduresViewCode
             // 
-            this.StatusStrip_frmQueryBuilder.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.StatusStrip_frmStoredProceduresViewCode.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.statusServerName,
             this.statusDBName,
             this.statusProcName});
-            this.StatusStrip_frmQueryBuilder.Location = new System.Drawing.Point(0, 516);
-            this.StatusStrip_frmQueryBuilder.Name = "StatusStrip_frmQueryBuilder";
-            this.StatusStrip_frmQueryBuilder.Size = new System.Drawing.Size(762, 22);
-            this.StatusStrip_frmQueryBuilder.TabIndex = 24;
-            this.StatusStrip_frmQueryBuilder.Text = "StatusStrip1";
+            this.StatusStrip_frmStoredProceduresViewCode.Location = new System.Drawing.Point(0, 516);
+            this.StatusStrip_frmStoredProceduresViewCode.Name = "StatusStrip_frmStoredProceduresViewCode";
+            this.StatusStrip_frmStoredProceduresViewCode.Size = new System.Drawing.Size(762, 22);
+            this.StatusStrip_frmStoredProceduresViewCode.TabIndex = 24;
+            this.StatusStrip_frmStoredProceduresViewCode.Text = "StatusStrip1";
             // 
             // statusServerName
             // 
@@ -159,14 +159,14 @@ namespace Calranex.Unity.Connection.CUDLI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(762, 538);
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.StatusStrip_frmQueryBuilder);
+            this.Controls.Add(this.StatusStrip_frmStoredProceduresViewCode);
             this.Controls.Add(this.menuStrip1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmStoredProceduresViewCode";
             this.Text = "Stored Procedure Source Code";
             this.Load += new System.EventHandler(this.FrmStoredProceduresViewCode_Load);
-            this.StatusStrip_frmQueryBuilder.ResumeLayout(false);
-            this.StatusStrip_frmQueryBuilder.PerformLayout();
+            this.StatusStrip_frmStoredProceduresViewCode.ResumeLayout(false);
+            this.StatusStrip_frmStoredProceduresViewCode.PerformLayout();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.panel1.ResumeLayout(false);
