@@ -659,10 +659,10 @@ namespace Calranex.Unity.Connection.CUDLI
       scintillaSQL.Focus();
       try
       {
-        var temp = DataDictionary.GetListOfTables(_currentDbType);
+        var tableNames = DataDictionary.GetListOfTables(_currentDbType);
         // A null table list throws here and is logged below; an empty one shows an empty list.
-        temp.Sort();
-        scintillaSQL.AutoComplete.Show(temp);
+        tableNames.Sort();
+        scintillaSQL.AutoComplete.Show(tableNames);
       }
       catch (Exception ex)
       {
